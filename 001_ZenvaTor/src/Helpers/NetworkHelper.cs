@@ -1,0 +1,38 @@
+using System;
+using System.Net.NetworkInformation;
+
+namespace ZenvaTor.Helpers
+{
+    public static class NetworkHelper
+    {
+
+        #region CheckInternetService
+
+        /// <DOCGenerator>
+        ///     <summary>
+        ///         Check service to Internet connexion.
+        ///         return boolean
+        ///     </summary>
+        ///      <method>IsNetworkAvaible()</method>
+        ///      <return>bool</return>
+        ///     <type>Static C#</type>
+        /// </DOCGenerator>
+        #endregion
+
+        [Obsolete("Ne pas utilisé ca")]
+        public static bool IsNetworkAvailable(string pingURL = "www.messaging-portal.example")
+        {
+            Ping p = new Ping();
+            try
+            {
+                PingReply all = p.Send(pingURL, 1);
+                return true;
+            }
+            catch (Exception)
+            {
+
+            }
+            return false;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZenvaTor.Models.Answer
+{
+    /// <summary>
+    /// Only the Status and Data inherited from BaseAnswer.
+    /// </summary>
+    public class UpdateRestoreRequestStatusAnswer : BaseAnswer
+    {
+    }
+}
