@@ -63,13 +63,13 @@ namespace SignFormCustomAction
                 files = Directory.GetFiles(path);
                 subDirectories = Directory.GetDirectories(path);
 
-                // Strips "\<guid>" from the path to move each entry up one level, e.g.
+                // Strips the separator and "<guid>" from the path to move each entry up one level, e.g.
                 // ...\PDFSignForm\<guid>\a.dll becomes ...\PDFSignForm\a.dll.
                 foreach (string file in files)
-                    File.Move(file, file.Replace("\\" + anonDirectoryName, ""));
+                    File.Move(file, file.Replace(Path.DirectorySeparatorChar + anonDirectoryName, ""));
 
                 foreach (string subDirectory in subDirectories)
-                    Directory.Move(subDirectory, subDirectory.Replace("\\" + anonDirectoryName, ""));
+                    Directory.Move(subDirectory, subDirectory.Replace(Path.DirectorySeparatorChar + anonDirectoryName, ""));
 
                 // Non-recursive delete; it succeeds only once every entry has been moved out.
                 Directory.Delete(path);
