@@ -139,7 +139,7 @@ namespace ZenvaTor.Helpers
 
                         if (serialInfo.BusinessPasswordSuggestion != null)
                         {
-                            serialInfoResponse.PasswordPolicySuggestion = SerializationHelper.DeserializeFromJson<BusinessPasswordSuggestionPolicy>(SerializationHelper.SerializeToJson(serialInfo.BusinessPasswordSuggestion));
+                            serialInfoResponse.PasswordPolicySuggestion = SerializationHelper.DeserializeFromJson<Models.Transport.BusinessPasswordSuggestionPolicy>(SerializationHelper.SerializeToJson(serialInfo.BusinessPasswordSuggestion));
                         }
 
                         if (!string.IsNullOrEmpty(serialInfo.CryptedDomainRules))
@@ -257,7 +257,7 @@ namespace ZenvaTor.Helpers
                     licence.APIPassword = new Guid(HandShakeHelper.DecryptBinaryFromBytes(hand, Convert.FromBase64String(answer.Password)));
                     licence.APIUser = new Guid(HandShakeHelper.DecryptBinaryFromBytes(hand, Convert.FromBase64String(answer.User)));
                     licence.Expiration = answer.Expiration;
-                    licence.CookieStoreInfo = new CookieStoreInfo(answer.StoreInfo);
+                    licence.CookieStoreInfo = new Models.Transport.CookieStoreInfo(answer.StoreInfo);
                 }
             }
 

@@ -352,7 +352,7 @@ namespace ZenvaTor.Helpers
                             // Upload modes other than NONE are limited to a single signing
                             // recipient. Several recipients with such a mode throw and end as a
                             // 500 answer.
-                            if (args.SignatureOptions != null && args.Recipients.Count > 1 && args.SignatureOptions.UploadFileOptions != null && args.SignatureOptions.UploadFileOptions.UploadMode != SignatureDocModeEnum.NONE)
+                            if (args.SignatureOptions != null && args.Recipients.Count > 1 && args.SignatureOptions.UploadFileOptions != null && args.SignatureOptions.UploadFileOptions.UploadMode != Models.Enum.ReplyFileUploadMode.NONE)
                                 throw new Exception("The signature file upload mode, mandatory or optional, is only supported when you have only one recipient to sign document. You can use the message option to restricts some reply options at the end.");
                             signManifest.SignatureOptions = args.SignatureOptions;
 

@@ -1,5 +1,5 @@
 using PhoneNumbers;
-using ZenvaTor.Models.Enums;
+using ZenvaTor.Models.Enum;
 using ZenvaTor.Models.Transport.Countries;
 using System;
 using System.Collections.Generic;

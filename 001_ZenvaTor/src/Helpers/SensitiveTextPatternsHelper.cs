@@ -124,7 +124,7 @@ namespace ZenvaTor.Helpers
                 foreach (var sensitiveTextPattern in sensitiveTextPatternList)
                 {
                     Regex regex;
-                    if (sensitiveTextPattern.SensitiveTextPatternType == SensitiveTextPatternType.Word)
+                    if (sensitiveTextPattern.SensitiveTextPatternType == JalvaVex.SensitiveTextPatternType.Word)
                     {
                         // Word patterns are escaped and wrapped in word boundaries, so "cat"
                         // matches "Cat." but not "catalog". Other types are used as raw,

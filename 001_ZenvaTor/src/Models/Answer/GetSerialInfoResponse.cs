@@ -76,7 +76,7 @@ namespace ZenvaTor.Models.Answer
         /// <summary>
         /// gets the <see cref="BusinessPasswordSuggestionPolicy"/> that shall be used the build a proper default password.
         /// </summary>
-        public BusinessPasswordSuggestionPolicy PasswordPolicySuggestion { get; set; }
+        public Models.Transport.BusinessPasswordSuggestionPolicy PasswordPolicySuggestion { get; set; }
 
         /// <summary>
         /// Gets a collection of all the user SigningMark.

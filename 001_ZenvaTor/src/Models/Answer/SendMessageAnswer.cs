@@ -23,7 +23,7 @@ namespace ZenvaTor.Models.Answer
         /// <summary>
         /// gets the new metada of the file after conversion.
         /// </summary>
-        public List<FileMetaDataReference> FilesReference { get; set; }
+        public List<Models.Transport.FileMetaDataReference> FilesReference { get; set; }
 
 
         /// <summary>

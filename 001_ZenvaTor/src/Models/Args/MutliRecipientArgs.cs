@@ -63,7 +63,7 @@ namespace ZenvaTor.Models.Args
         public int NbThreadUploads { get; set; }
 
         [Obsolete]
-        public ExtensionConfiguration ExtensionConfiguration { get; set; }
+        public Models.Transport.ExtensionConfiguration ExtensionConfiguration { get; set; }
 
         public List<SignFilesRequired> FileToSign { get; set; }
 

@@ -1,0 +1,6 @@
+namespace ZenvaTor.Models.Contract
+{
+    public interface IAuthenticatedEndpoint : IAuthenticationNeeded, IEndPointConfiguration
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZenvaTor.Models.Contract
+{
+    public interface IEndPointName
+    {
+        string EndPointConfigurationName { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using ZenvaTor.Models;
+
+namespace ZenvaTor.Models.Contract
+{
+    public interface IFiles
+    {
+        List<FileArgs> FilesList { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZenvaTor.Models.Contract
+{
+    public interface IUriBindingConfiguration
+    {
+        Uri EndPointUri { get; set; }
+    }
+}

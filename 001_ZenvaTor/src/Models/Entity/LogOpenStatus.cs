@@ -1,0 +1,6 @@
+namespace ZenvaTor.Models.Entity
+{
+    public enum LogOpenStatus
+    {
+    }
+}

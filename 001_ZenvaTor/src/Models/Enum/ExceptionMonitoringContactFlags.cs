@@ -1,0 +1,7 @@
+namespace ZenvaTor.Models.Enum
+{
+    [System.Flags]
+    public enum ExceptionMonitoringContactFlags
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZenvaTor.Models.Enum
+{
+    public enum ReplyFileUploadMode
+    {
+        NONE
+    }
+}

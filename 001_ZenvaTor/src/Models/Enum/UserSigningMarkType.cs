@@ -1,0 +1,6 @@
+namespace ZenvaTor.Models.Enum
+{
+    public enum UserSigningMarkType
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ZenvaTor.Models.Transport
+{
+    public enum State
+    {
+    }
+}
