@@ -17,7 +17,7 @@ namespace ZenvaTor.Helpers
                 {
                     CryptedHandShakeID = handShake.CryptedHandShakeID,
                     SEMS = args.SEMS,
-                    Mail = args.Mail
+                    Mail = SerializationHelper.SerializeToJson(args.Mail)
                 });
                 return answer.Status == 200;
             }

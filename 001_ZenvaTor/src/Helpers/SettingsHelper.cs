@@ -8,13 +8,15 @@ namespace ZenvaTor.Helpers
     public static class SettingsHelper
     {
         /// <summary>
-        /// The SEMS endpoint URI, from the appSettings key "SEMSEndPoint".
+        /// The SEMS endpoint URI, from the appSettings key "SEMSEndPoint" of the application's
+        /// configuration file. The file is opened directly: under Mono, the first HTML encoding
+        /// hands ConfigurationManager.AppSettings over to the web configuration.
         /// </summary>
         public static string SEMSEndPoint
         {
             get
             {
-                return ConfigurationManager.AppSettings["SEMSEndPoint"];
+                return ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["SEMSEndPoint"]?.Value;
             }
         }
     }

@@ -472,24 +472,6 @@ namespace ZenvaTor.JalvaVex {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://www.jalvavex.com/")]
-    public partial class RoleAndPermission : object, System.ComponentModel.INotifyPropertyChanged {
-            
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
-    }
-
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://www.jalvavex.com/")]
     public partial class Task : object, System.ComponentModel.INotifyPropertyChanged {
             
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
@@ -525,6 +507,9 @@ namespace ZenvaTor.JalvaVex {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://www.jalvavex.com/")]
     public enum CertificationTokenType {
+        
+        /// <remarks/>
+        None,
     }
 
     /// <remarks/>
@@ -581,6 +566,9 @@ namespace ZenvaTor.JalvaVex {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://www.jalvavex.com/")]
     public enum SignatureModeRestriction {
+        
+        /// <remarks/>
+        None,
     }
 
     /// <remarks/>
@@ -627,6 +615,9 @@ namespace ZenvaTor.JalvaVex {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://www.jalvavex.com/")]
     public enum PublicKeyType {
+        
+        /// <remarks/>
+        None,
     }
 
     /// <remarks/>
@@ -634,6 +625,19 @@ namespace ZenvaTor.JalvaVex {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://www.jalvavex.com/")]
     public enum SerialType {
+        
+        /// <remarks/>
+        None,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://www.jalvavex.com/")]
+    public enum RoleAndPermission {
+        
+        /// <remarks/>
+        None,
     }
 
     /// <remarks/>
@@ -641,5 +645,8 @@ namespace ZenvaTor.JalvaVex {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://www.jalvavex.com/")]
     public enum PlanIDEnum {
+        
+        /// <remarks/>
+        None,
     }
 }

@@ -305,7 +305,7 @@ namespace ZenvaTor.SEMS.JalvaVex {
         
         private System.Guid sEMSField;
         
-        private SEMail mailField;
+        private string mailField;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
@@ -333,7 +333,7 @@ namespace ZenvaTor.SEMS.JalvaVex {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public SEMail Mail {
+        public string Mail {
             get {
                 return this.mailField;
             }

@@ -1,0 +1,36 @@
+// Stand-in for the remote JalvaVex service: its settings, read from standin.json.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using ZenvaTor.Helpers;
+
+namespace JalvaVexStandIn
+{
+    public class StandInConfig
+    {
+        public string Prefix { get; set; }
+        public string SemsEndpoint { get; set; }
+        public string ReadUrl { get; set; }
+        public string Outbox { get; set; }
+        public List<Account> Accounts { get; set; }
+
+        public class Account
+        {
+            public Guid Serial { get; set; }
+            public Guid ApiUser { get; set; }
+            public Guid ApiPassword { get; set; }
+            public string Email { get; set; }
+        }
+
+        /// <summary>
+        /// Reads standin.json beside the stand-in; a relative outbox is taken from the same folder.
+        /// </summary>
+        public static StandInConfig Load()
+        {
+            var folder = AppDomain.CurrentDomain.BaseDirectory;
+            var config = SerializationHelper.DeserializeFromJson<StandInConfig>(File.ReadAllText(Path.Combine(folder, "standin.json")));
+            config.Outbox = Path.Combine(folder, config.Outbox);
+            return config;
+        }
+    }
+}
