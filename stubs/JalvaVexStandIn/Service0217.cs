@@ -198,7 +198,8 @@ namespace JalvaVexStandIn
                 CryptedMaxOpenTime = Encrypt(handShake, message.OpensLeft.ToString()),
                 MessageCreatedDate = Encrypt(handShake, message.CreatedDate.ToString("yyyy-MM-dd HH:mm:ss")),
                 CryptedExpireOn = Encrypt(handShake, message.ExpireOn.ToString("yyyy-MM-dd HH:mm:ss")),
-                CryptedFiles = Encrypt(handShake, SerializationHelper.SerializeToJson(message.Files))
+                CryptedFiles = Encrypt(handShake, SerializationHelper.SerializeToJson(message.Files)),
+                CrypteExtendTokenId = EncryptGuid(handShake, IssueExtendToken(message))
             };
         }
 

@@ -29,17 +29,19 @@ namespace ZenvaTor.Tests
                 SendMethodEnum.msgMailOnly, false, true, false, "en-ca", 5, 60);
         }
 
-        private GetMessageResponse Open(string link, string password)
+        internal GetMessageResponse Open(string link, string password = null)
         {
             var account = standIn.Account;
             return MessageHelper.GetMessage(new Models.Args.GetMessageArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword, MessageHelper.GetJalvaVexMessageFromLink(link), password));
         }
 
-        internal string Send(string email, string password = null)
+        internal string Send(string email, string password = null) => SendTo(email, password).URL;
+
+        internal Models.Answer.SendMessageAnswer SendTo(string email, string password = null)
         {
             var answer = MessageHelper.MultiRecipientMessage(SendArgs(new List<RecipientInfo> { new RecipientInfo() { Email = email } }, password));
             Assert.Equal(200, answer.Status);
-            return answer.RecipientsAnswer[0].Answer.URL;
+            return answer.RecipientsAnswer[0].Answer;
         }
 
         [Fact]
