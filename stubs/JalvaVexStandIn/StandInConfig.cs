@@ -13,6 +13,8 @@ namespace JalvaVexStandIn
         public string ReadUrl { get; set; }
         public string Outbox { get; set; }
         public List<Account> Accounts { get; set; }
+        public List<ZenvaTor.JalvaVex.Thesaurus> Thesaurus { get; set; }
+        public List<ZenvaTor.JalvaVex.SensitiveTextPattern> Patterns { get; set; }
 
         public class Account
         {

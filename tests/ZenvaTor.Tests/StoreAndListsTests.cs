@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using JalvaVexStandIn;
+using Newtonsoft.Json.Linq;
+using ZenvaTor.Helpers;
+using ZenvaTor.JalvaVex;
+using ZenvaTor.Models.Args;
+using ZenvaTor.Models.Entity;
+using Xunit;
+
+namespace ZenvaTor.Tests
+{
+    // Jobs 9 to 13 against the stand-in: stored secrets, anti-phishing, chat link, users import, sensitive-text lists.
+    [Collection("StandIn")]
+    public class StoreAndListsTests
+    {
+        private readonly StandInFixture standIn;
+        private readonly StandInConfig.Account account;
+
+        public StoreAndListsTests(StandInFixture standIn)
+        {
+            this.standIn = standIn;
+            account = standIn.Account;
+        }
+
+        private string Decrypt(StoreItem item, string salt, string file = null) => StoreHelper.DecryptStoredText(new DecryptStoredTextArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword, item)
+        { SaltPassword = salt, FilesPath = file == null ? null : new List<string> { file } })?.DecryptedText;
+
+        [Fact]
+        public void StoresTextAndFileReadsThemBackWithOrWithoutSaltThenDeletes()
+        {
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, "file secret");
+            var salted = StoreHelper.StoreText(new StoreTextArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword, "text secret", null)
+            { SaltPassword = "pepper", FilesPath = new List<string> { file } });
+            var plain = StoreHelper.StoreText(new StoreTextArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword, "plain secret", null));
+            Assert.NotEqual("file secret", File.ReadAllText(file));
+
+            Assert.Null(Decrypt(salted, "wrong"));
+            Assert.Equal("text secret", Decrypt(salted, "pepper", file));
+            Assert.Equal("file secret", File.ReadAllText(file));
+            Assert.Equal("plain secret", Decrypt(plain, null));
+
+            Assert.True(StoreHelper.DeleteStoredItem(new CleanupStoreItemArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword, salted) { SaltPassword = "pepper" }));
+            Assert.True(StoreHelper.DeleteStoredItem(new CleanupStoreItemArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword, plain)));
+            Assert.Null(Decrypt(salted, "pepper"));
+            Assert.Null(Decrypt(plain, null));
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void TaggedBodyIsValidOnlyUnalteredFromTheAccount()
+        {
+            var body = "<html><body>Your invoice is ready.</body></html>";
+            var id = PhishingHelper.CreatePhishingRequest(new CreatePhishingRequestArgs()
+            { EndPointUri = StandInFixture.Endpoint, Serial = account.Serial, ApiUser = account.ApiUser, ApiPassword = account.ApiPassword, FinalHTMLBody = body });
+            var tagged = body.Replace("<body>", "<body>" + PhishingHelper.GetEmailTag(id));
+            bool IsValid(string html, string from = null, bool endPoint = true) => PhishingHelper.IsValidPhishingRequest(new IsValidPhishingRequestArgs()
+            { EndPointUri = endPoint ? StandInFixture.Endpoint : null, Serial = account.Serial, FinalHTMLBody = html, From = from ?? account.Email });
+
+            Assert.True(IsValid(tagged));
+            Assert.False(IsValid(tagged.Replace("ready", "overdue")));
+            Assert.False(IsValid(tagged, "mallory@example.com"));
+            // No tag: false before any call (without an endpoint, a call would throw).
+            Assert.False(IsValid(body, endPoint: false));
+        }
+
+        [Fact]
+        public void SharesAChatLinkAndRefusesAnEmptySerial()
+        {
+            ShareChatLinkArgs Args(Guid serial) => new ShareChatLinkArgs(StandInFixture.Endpoint, serial, account.ApiUser, account.ApiPassword)
+            { Coordonate = "carol@example.com", ShareMode = ShareChatMode.Email, CultureID = "en-ca", MyName = "Alice", SessionName = "Budget" };
+
+            Assert.Equal(200, ChatHelper.ShareChatLink(Args(account.Serial), out var myLink));
+            var shared = standIn.Server.Service.SharedChats.Last();
+            Assert.Equal("carol@example.com", shared.Coordonate);
+            Assert.StartsWith("https://www.sharing-portal.example/secure-chat.aspx?partyToken=", shared.Link);
+            Assert.EndsWith("&title=Alice", shared.Link);
+            JObject Token(string link) => JObject.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(Regex.Match(link, "Token=([^&]+)").Groups[1].Value)));
+            Assert.Equal((string)Token(myLink)["From"], (string)Token(shared.Link)["To"]);
+
+            Assert.Equal(403, ChatHelper.ShareChatLink(Args(Guid.Empty), out _));
+        }
+
+        [Fact]
+        public void ImportsUsersAndRefusesAnEmptyList()
+        {
+            ImportUsersArgs Args(List<ImportContact> users) => new ImportUsersArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword) { UserList = users };
+
+            var answer = ContactHelper.ImportUsers(Args(new List<ImportContact>
+            {
+                new ImportContact() { PlanID = "plan-a", DefaultSMSCountry = "CA", UserTimeZone = "Eastern Standard Time" },
+                new ImportContact() { PlanID = "plan-b", DefaultSMSCountry = "FR" }
+            }));
+            Assert.Equal(200, answer.Status);
+            Assert.Equal(new[] { "plan-a", "plan-b" }, standIn.Server.Service.Contacts[account.Serial].Select(u => u.PlanID));
+
+            Assert.Equal(400, ContactHelper.ImportUsers(Args(new List<ImportContact>())).Status);
+        }
+
+        [Fact]
+        public void FetchesWordAndPatternListsAndDetectsThemInText()
+        {
+            var text = "The salary is low. This is confidential data. Call 514-555-123 for the Password";
+            var words = ThesaurusHelper.RefreshThesaurusList(new BaseEndPointConfiguration(StandInFixture.Endpoint));
+            Assert.Equal(new[] { "confidential", "salary" }, words.Select(w => w.Word));
+            var detected = ThesaurusHelper.DetectSensitiveWordsInContent(text, words);
+            Assert.Equal(new[] { " salary ", " confidential " }, detected.Keys);
+            Assert.Equal(new[] { "The salary is low.", " This is confidential data." }, detected.Values.SelectMany(w => w.Sentences));
+            Assert.Equal(words.Select(w => w.ID), SensitiveTextPatternsHelper.RefreshSensitiveTextPatternsList(new BaseEndPointConfiguration(StandInFixture.Endpoint)).Select(p => p.ID));
+
+            var patterns = SensitiveTextPatternsHelper.GetSEAndBusinessSensitiveTextPatternsList(new Models.Args.GetSEAndBusinessSensitiveTextPatternsListArgs()
+            { EndPointUri = StandInFixture.Endpoint, Serial = account.Serial, ApiUser = account.ApiUser, ApiPassword = account.ApiPassword });
+            Assert.Equal(200, patterns.Status);
+            Assert.Equal(new[] { "Password", "514-555-123" }, SensitiveTextPatternsHelper.DetectSensitiveWordsInContent(text, patterns.SEAndBusinessSensitiveTextPatternsList).Select(m => m.Value));
+        }
+    }
+}
