@@ -202,8 +202,14 @@ namespace JalvaVexStandIn
             };
         }
 
-        // The licence operations always refuse: the licence checks stay in force.
-        public IsValidLicenceAnswer IsValidLicence(IsValidLicenceArgs args) => new IsValidLicenceAnswer() { Status = 403, Data = "Licence refused" };
+        // The licence operations always refuse: the licence checks stay in force. IsValidLicence
+        // counts its calls, since the client answers false on an error as well.
+        public int LicenceChecks;
+        public IsValidLicenceAnswer IsValidLicence(IsValidLicenceArgs args)
+        {
+            System.Threading.Interlocked.Increment(ref LicenceChecks);
+            return new IsValidLicenceAnswer() { Status = 403, Data = "Licence refused" };
+        }
         public LoadLicenceAnswer LoadLicence(LoadLicenceArgs args) => new LoadLicenceAnswer() { Status = 403, Data = "Licence refused" };
         public GetTrialResponse GetTrial(GetTrialArgs args) => new GetTrialResponse() { Status = 403, Reason = "Licence refused" };
         public GetBackLicenceResponse GetBackLicence(GetBackLicenceResponseArgs args) => new GetBackLicenceResponse() { Status = 403, Data = "Licence refused" };
