@@ -70,10 +70,10 @@ namespace JalvaVexStandIn
             var response = new XElement(XName.Get(name + "Response", ns));
             if (result != null)
             {
-                var document = new XDocument();
-                using (var writer = document.CreateWriter())
-                    Serializer(operation.ReturnType, name + "Result").Serialize(writer, result);
-                response.Add(document.Root);
+                // Through text: the XDocument writer cannot take the base64 of a byte[] field.
+                var writer = new StringWriter();
+                Serializer(operation.ReturnType, name + "Result").Serialize(writer, result);
+                response.Add(XDocument.Parse(writer.ToString()).Root);
             }
             return Envelope(response);
         }
