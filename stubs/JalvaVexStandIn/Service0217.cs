@@ -144,7 +144,8 @@ namespace JalvaVexStandIn
                     Body = Encrypt(handShake, string.Format("<p>{0} sent you a secure message: <a href=\"{1}\">{1}</a></p>", name, message.CryptedUrl))
                 };
                 Messages[message.MsgGuid] = message;
-                answers.Add(new MultiRecipient()
+                // A send to the agent's messenging address comes back as a messenging (Service0217.Messenging.cs).
+                answers.Add(IssueMessenging(account, message.Email, new MultiRecipient()
                 {
                     Email = recipient.Email == null ? null : Encrypt(handShake, message.Email),
                     Phone = recipient.Phone == null ? null : Encrypt(handShake, message.Phone),
@@ -166,7 +167,7 @@ namespace JalvaVexStandIn
                             RealFileName = Encrypt(handShake, file.RealFileName)
                         }).ToArray()
                     }
-                });
+                }));
             }
             return new SendMultiRecipientAnswer() { Status = 200, RecipientAnswer = answers.ToArray() };
         }

@@ -3,6 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using ZenvaTor.Helpers;
+using ZenvaTor.Models.Messenging;
+using ZenvaTor.Models.Transport;
 
 namespace JalvaVexStandIn
 {
@@ -12,6 +14,8 @@ namespace JalvaVexStandIn
         public string SemsEndpoint { get; set; }
         public string ReadUrl { get; set; }
         public string Outbox { get; set; }
+        public string SesarVersion { get; set; }
+        public Guid SesarVersionID { get; set; }
         public List<Account> Accounts { get; set; }
 
         public class Account
@@ -20,6 +24,21 @@ namespace JalvaVexStandIn
             public Guid ApiUser { get; set; }
             public Guid ApiPassword { get; set; }
             public string Email { get; set; }
+            public SesarAgent Sesar { get; set; }
+        }
+
+        /// <summary>
+        /// The account's SESAR agent: its pending configuration request, messenging address,
+        /// notification contacts and parameters, and the signature resends asked of it.
+        /// </summary>
+        public class SesarAgent
+        {
+            public string RequestId { get; set; }
+            public string InstanceHash { get; set; }
+            public string MessengingAddress { get; set; }
+            public List<ExceptionNotificationContact> NotificationContacts { get; set; }
+            public NotificationParameters NotificationParameters { get; set; }
+            public List<ResendSignatureManifestRequest> ResendSignatures { get; set; }
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace ZenvaTor.Tests
 
         public MessageTests(StandInFixture standIn) => this.standIn = standIn;
 
-        private MutliRecipientArgs SendArgs(List<RecipientInfo> recipients, string password)
+        internal MutliRecipientArgs SendArgs(List<RecipientInfo> recipients, string password)
         {
             var account = standIn.Account;
             return new MutliRecipientArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword, recipients,
@@ -29,7 +29,7 @@ namespace ZenvaTor.Tests
                 SendMethodEnum.msgMailOnly, false, true, false, "en-ca", 5, 60);
         }
 
-        private GetMessageResponse Open(string link, string password)
+        internal GetMessageResponse Open(string link, string password)
         {
             var account = standIn.Account;
             return MessageHelper.GetMessage(new Models.Args.GetMessageArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword, MessageHelper.GetJalvaVexMessageFromLink(link), password));
