@@ -144,7 +144,8 @@ namespace JalvaVexStandIn
                     Body = Encrypt(handShake, string.Format("<p>{0} sent you a secure message: <a href=\"{1}\">{1}</a></p>", name, message.CryptedUrl))
                 };
                 Messages[message.MsgGuid] = message;
-                answers.Add(new MultiRecipient()
+                // A send to the agent's messenging address comes back as a messenging (Service0217.Messenging.cs).
+                answers.Add(IssueMessenging(account, message.Email, new MultiRecipient()
                 {
                     Email = recipient.Email == null ? null : Encrypt(handShake, message.Email),
                     Phone = recipient.Phone == null ? null : Encrypt(handShake, message.Phone),
@@ -166,7 +167,7 @@ namespace JalvaVexStandIn
                             RealFileName = Encrypt(handShake, file.RealFileName)
                         }).ToArray()
                     }
-                });
+                }));
             }
             return new SendMultiRecipientAnswer() { Status = 200, RecipientAnswer = answers.ToArray() };
         }
@@ -203,8 +204,14 @@ namespace JalvaVexStandIn
             };
         }
 
-        // The licence operations always refuse: the licence checks stay in force.
-        public IsValidLicenceAnswer IsValidLicence(IsValidLicenceArgs args) => new IsValidLicenceAnswer() { Status = 403, Data = "Licence refused" };
+        // The licence operations always refuse: the licence checks stay in force. IsValidLicence
+        // counts its calls, since the client answers false on an error as well.
+        public int LicenceChecks;
+        public IsValidLicenceAnswer IsValidLicence(IsValidLicenceArgs args)
+        {
+            System.Threading.Interlocked.Increment(ref LicenceChecks);
+            return new IsValidLicenceAnswer() { Status = 403, Data = "Licence refused" };
+        }
         public LoadLicenceAnswer LoadLicence(LoadLicenceArgs args) => new LoadLicenceAnswer() { Status = 403, Data = "Licence refused" };
         public GetTrialResponse GetTrial(GetTrialArgs args) => new GetTrialResponse() { Status = 403, Reason = "Licence refused" };
         public GetBackLicenceResponse GetBackLicence(GetBackLicenceResponseArgs args) => new GetBackLicenceResponse() { Status = 403, Data = "Licence refused" };

@@ -20,7 +20,7 @@ namespace ZenvaTor.Tests
 
         public MessageTests(StandInFixture standIn) => this.standIn = standIn;
 
-        private MutliRecipientArgs SendArgs(List<RecipientInfo> recipients, string password)
+        internal MutliRecipientArgs SendArgs(List<RecipientInfo> recipients, string password)
         {
             var account = standIn.Account;
             return new MutliRecipientArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword, recipients,
