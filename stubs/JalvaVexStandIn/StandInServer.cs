@@ -20,15 +20,13 @@ namespace JalvaVexStandIn
         public StandInConfig Config { get; }
         public HandShakes HandShakes { get; } = new HandShakes();
         public Service0217 Service { get; }
-        public SemsService Sems { get; }
 
         public StandInServer(StandInConfig config)
         {
             Config = config;
             Service = new Service0217(config, HandShakes);
-            Sems = new SemsService(config, HandShakes, Service);
             soap0217 = new SoapService(typeof(_0217Soap), Service);
-            soapSems = new SoapService(typeof(SEMS_APISoap), Sems);
+            soapSems = new SoapService(typeof(SEMS_APISoap), new SemsService(config, HandShakes, Service));
             listener.Prefixes.Add(config.Prefix);
         }
 
