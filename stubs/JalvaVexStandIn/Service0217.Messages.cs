@@ -1,5 +1,5 @@
 // Part of the stand-in for the remote JalvaVex service: the 0217 operations on sent messages (extend,
-// delete, reply envelopes, traces and message logs). State is kept in memory.
+// delete, reply envelopes and their registration, traces and message logs). State is kept in memory.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -34,7 +34,7 @@ namespace JalvaVexStandIn
             public Guid Serial;
             public string Destination, Subject, CultureID, CallBackParameters, TFAContact;
             public int MaxOpenTime, ExpirationHours;
-            public bool ReplyToAPI, NotifyWhenRead;
+            public bool ReplyToAPI, NotifyWhenRead, Registered;
             public TFAMode TFA;
             public string[] AutorizedExtensions;
         }
@@ -96,6 +96,17 @@ namespace JalvaVexStandIn
             var url = string.Format("{0}/reply?k={1}&riv={2}&repemail={3}", new Uri(config.ReadUrl).GetLeftPart(UriPartial.Authority),
                 Uri.EscapeDataString(Convert.ToBase64String(key)), Uri.EscapeDataString(Convert.ToBase64String(iv)), Uri.EscapeDataString(Convert.ToBase64String(repEmail)));
             return new GetEnveloppeAnswer() { Status = 200, URL = Encrypt(handShake, url) };
+        }
+
+        /// <summary>
+        /// Marks a reply envelope registered, as the reader does when it opens a message sent with its id.
+        /// </summary>
+        public RegisterReplyAnswer RegisterReply(RegisterReplyArgs args)
+        {
+            if (!Envelopes.TryGetValue(args.ReplyID, out var envelope))
+                return new RegisterReplyAnswer() { Status = 404, Data = "Unknown reply id" };
+            envelope.Registered = true;
+            return new RegisterReplyAnswer() { Status = 200 };
         }
 
         public TraceAnswerResponse Trace(TraceArgs args)

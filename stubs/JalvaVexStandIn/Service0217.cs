@@ -18,6 +18,8 @@ namespace JalvaVexStandIn
         private readonly HandShakes handShakes;
         private readonly ConcurrentDictionary<Guid, Grant> grants = new ConcurrentDictionary<Guid, Grant>();
         private readonly ConcurrentDictionary<string, FilePart> uploads = new ConcurrentDictionary<string, FilePart>();
+        // The reply id an upload was made with, by unique name.
+        private readonly ConcurrentDictionary<string, Guid> uploadReplies = new ConcurrentDictionary<string, Guid>();
 
         /// <summary>
         /// One sent message per recipient, by message id.
@@ -40,7 +42,7 @@ namespace JalvaVexStandIn
         {
             public Guid MsgGuid = Guid.NewGuid(), TrackingID = Guid.NewGuid(), DeleteRef = Guid.NewGuid(), Part1 = Guid.NewGuid(), P2 = Guid.NewGuid(), NIv = Guid.NewGuid(), SEMSID = Guid.NewGuid();
             public string MsgId = Guid.NewGuid().ToString("N"), Cpart = Guid.NewGuid().ToString();
-            public Guid Serial;
+            public Guid Serial, ReplyID;
             public string Email, Phone, Subject, CryptedMessage, ValidationKeyHash, HandShakeID, CryptedUrl, RsaPrivateKey, A42B;
             public DateTime CreatedDate, ExpireOn;
             public int OpensLeft;
@@ -80,15 +82,16 @@ namespace JalvaVexStandIn
         }
 
         /// <summary>
-        /// Keeps an encrypted file part under its unique name once its hash checks out.
+        /// Keeps an encrypted file part under its unique name once its hash checks out, with the reply id it came with.
         /// </summary>
-        public string Upload(string cryptedHandShakeID, string uniqueName, string json)
+        public string Upload(string cryptedHandShakeID, string uniqueName, Guid replyID, string json)
         {
             handShakes.Get(cryptedHandShakeID);
             var part = SerializationHelper.DeserializeFromJson<FilePart>(json);
             if (CryptoHelper.GetSHA512HashOfBytes(Convert.FromBase64String(part.b64)) != part.sha512)
                 throw new InvalidOperationException("Corrupted part");
             uploads[uniqueName] = part;
+            uploadReplies[uniqueName] = replyID;
             return "{\"Status\":200}";
         }
 
@@ -107,6 +110,7 @@ namespace JalvaVexStandIn
                 TotalParts = 1,
                 CreatedTime = DateTime.Now
             }).ToList();
+            var replyID = files.Select(file => uploadReplies[file.UniqueName]).FirstOrDefault(id => id != Guid.Empty);
 
             var answers = new List<MultiRecipient>();
             foreach (var recipient in args.Recipients)
@@ -114,6 +118,7 @@ namespace JalvaVexStandIn
                 var message = new StoredMessage()
                 {
                     Serial = account.Serial,
+                    ReplyID = replyID,
                     Email = recipient.Email == null ? null : Decrypt(handShake, recipient.Email),
                     Phone = recipient.Phone == null ? null : Decrypt(handShake, recipient.Phone),
                     Subject = subject,
@@ -200,7 +205,8 @@ namespace JalvaVexStandIn
                 MessageCreatedDate = Encrypt(handShake, message.CreatedDate.ToString("yyyy-MM-dd HH:mm:ss")),
                 CryptedExpireOn = Encrypt(handShake, message.ExpireOn.ToString("yyyy-MM-dd HH:mm:ss")),
                 CryptedFiles = Encrypt(handShake, SerializationHelper.SerializeToJson(message.Files)),
-                CrypteExtendTokenId = EncryptGuid(handShake, IssueExtendToken(message))
+                CrypteExtendTokenId = EncryptGuid(handShake, IssueExtendToken(message)),
+                ReplyID = message.ReplyID == Guid.Empty ? null : EncryptGuid(handShake, message.ReplyID)
             };
         }
 

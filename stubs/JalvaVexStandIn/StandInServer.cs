@@ -65,7 +65,7 @@ namespace JalvaVexStandIn
                 else if (path.StartsWith(UploadRoute))
                 {
                     var parts = path.Substring(UploadRoute.Length).Split('/');
-                    answer = Service.Upload(parts[0], parts[1], body);
+                    answer = Service.Upload(parts[0], parts[1], parts.Length > 2 ? new Guid(parts[2]) : Guid.Empty, body);
                 }
                 else if (path == "/0217.asmx" || path == "/sems.asmx")
                 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ZenvaTor.Helpers;
 using ZenvaTor.Models.Args;
+using ZenvaTor.Models.Entity;
 using Xunit;
 
 namespace ZenvaTor.Tests
@@ -65,6 +66,19 @@ namespace ZenvaTor.Tests
             var issued = standIn.Server.Service.Envelopes;
             Assert.Equal(new[] { "erin@example.com", "frank@example.org", "grace@example.com" },
                 envelopes.Answers.Concat(new[] { envelope }).Select(answer => issued[answer.RepID].Destination));
+        }
+
+        [Fact]
+        public void ASendWithAReplyIdOpensToItAndRegistersIt()
+        {
+            var account = standIn.Account;
+            var envelope = MessageHelper.GetEnveloppe(new GetEnveloppeArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword, "Your reply", "ivan@example.com", "en-ca"));
+            var reply = messages.SendArgs(new List<RecipientInfo> { new RecipientInfo() { Email = "judy@example.com" } }, null);
+            reply.ReplyID = envelope.RepID;
+
+            Assert.Equal(envelope.RepID, messages.Open(MessageHelper.MultiRecipientMessage(reply).RecipientsAnswer[0].Answer.URL).RepID);
+            Assert.True(standIn.Server.Service.Envelopes[envelope.RepID].Registered);
+            Assert.Equal(Guid.Empty, messages.Open(messages.Send("judy@example.com")).RepID);
         }
 
         [Fact]

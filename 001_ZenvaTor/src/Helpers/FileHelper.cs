@@ -25,12 +25,12 @@ namespace ZenvaTor.Helpers
 
         public List<UploadFiles> UploadFiles(MutliRecipientArgs args, HandShake handShake, Guid replyID, int nbThreads)
         {
-            return Upload(args, handShake, args.FilesList, nbThreads);
+            return Upload(args, handShake, args.FilesList, replyID, nbThreads);
         }
 
         public IEnumerable<UploadFiles> UploadLargeFiles(MutliRecipientArgs args, HandShake handShake, Guid replyID, int nbThreads)
         {
-            return Upload(args, handShake, args.FilesPath.Select(path => new FileArgs(File.ReadAllBytes(path), Path.GetFileName(path), GetMimeType(path))), nbThreads);
+            return Upload(args, handShake, args.FilesPath.Select(path => new FileArgs(File.ReadAllBytes(path), Path.GetFileName(path), GetMimeType(path))), replyID, nbThreads);
         }
 
         public static string GetMimeType(string fileName)
@@ -38,14 +38,14 @@ namespace ZenvaTor.Helpers
             return MimeMapping.GetMimeMapping(fileName);
         }
 
-        private static List<UploadFiles> Upload(MutliRecipientArgs args, HandShake handShake, IEnumerable<FileArgs> files, int nbThreads)
+        private static List<UploadFiles> Upload(MutliRecipientArgs args, HandShake handShake, IEnumerable<FileArgs> files, Guid replyID, int nbThreads)
         {
             var root = EndPointHelper.GetDomainUri<_0217SoapClient>(args);
             return files.AsParallel().AsOrdered().WithDegreeOfParallelism(Math.Max(1, nbThreads))
-                .Select(file => UploadFile(root, handShake, file)).ToList();
+                .Select(file => UploadFile(root, handShake, file, replyID)).ToList();
         }
 
-        private static UploadFiles UploadFile(string root, HandShake handShake, FileArgs file)
+        private static UploadFiles UploadFile(string root, HandShake handShake, FileArgs file, Guid replyID)
         {
             var crypted = CryptoHelper.EncryptBinary(file.Binary, handShake.FilesAndBodyKey, handShake.FilesAndBodyIV, PaddingMode.PKCS7);
             var upload = new UploadFiles()
@@ -66,7 +66,8 @@ namespace ZenvaTor.Helpers
                 client.Encoding = Encoding.UTF8;
                 client.Headers[HttpRequestHeader.ContentType] = "application/json; charset=UTF-8";
                 // A refused part answers with an HTTP error, which throws and ends the send as 500.
-                client.UploadString(root + UploadRoute + handShake.CryptedHandShakeID + "/" + upload.UniqueName, "PUT", SerializationHelper.SerializeToJson(part));
+                // A reply id, when given, follows as one more segment of the route.
+                client.UploadString(root + UploadRoute + handShake.CryptedHandShakeID + "/" + upload.UniqueName + (replyID == Guid.Empty ? "" : "/" + replyID), "PUT", SerializationHelper.SerializeToJson(part));
             }
             return upload;
         }
