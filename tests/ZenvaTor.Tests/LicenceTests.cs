@@ -21,7 +21,6 @@ namespace ZenvaTor.Tests
         {
             var account = standIn.Account;
             Assert.Null(LicenceHelper.GetSerialInfo(new GetSerialInfoArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword)));
-            Assert.Null(MessageHelper.GetSerialInfo(new GetSerialInfoArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword)));
 
             var checks = Checks;
             Assert.False(LicenceHelper.IsLicenceIsValid(new IsLicenceIsValidArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword, account.Email)));

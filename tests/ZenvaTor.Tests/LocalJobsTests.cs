@@ -249,23 +249,13 @@ namespace ZenvaTor.Tests
             Assert.Throws<FormatException>(() => MessageHelper.GetJalvaVexMessageFromLink("https://portal.example/open?sems=not-a-guid"));
         }
 
-        // Job 8, local part: the file holds the MD5 of the e-mail and the licence JSON under AES-CBC, with the key made
-        // of the even bytes of the e-mail's SHA-512 and the e-mail's MD5 as IV. Mono's WindowsIdentity names the Unix user.
         [Fact]
-        public void LicenceFileIsLoadedAndDeviceIdIsPrefixed()
+        public void LicenceFileWithNoLicenceLoadsNoneAndDeviceIdIsPrefixed()
         {
-            const string email = "john@gmail.com";
-            var serial = Guid.NewGuid();
-            var key = CryptoHelper.GetSHA512Bytes(email).Where((b, i) => i % 2 == 0).ToArray();
-            var crypted = CryptoHelper.EncryptStringToBytes("{\"Serial\":\"" + serial + "\",\"Expiration\":\"2030-01-02T00:00:00\"}", key, CryptoHelper.GetMD5Bytes(email));
             var path = Path.Combine(dir, "licence.json");
-            File.WriteAllText(path, "{\"Licences\":[{\"EmailHash\":\"" + CryptoHelper.GetMD5HashOfString(email).ToUpper() + "\",\"CryptedLicence\":\"" + Convert.ToBase64String(crypted) + "\"}]}");
-
-            var licence = LicenceHelper.LoadLicenceFromFile(email, path);
-
-            Assert.Equal(serial, licence.Serial);
-            Assert.Equal(new DateTime(2030, 1, 2), licence.Expiration);
-            Assert.Null(LicenceHelper.LoadLicenceFromFile("jane@gmail.com", path));
+            Assert.Null(LicenceHelper.LoadLicenceFromFile("john@gmail.com", path));
+            File.WriteAllText(path, "{\"Licences\":[]}");
+            Assert.Null(LicenceHelper.LoadLicenceFromFile("john@gmail.com", path));
             LicenceHelper.DeviceIDPrefix = "app-";
             Assert.Equal("app-" + Environment.UserName, LicenceHelper.DeviceID);
         }

@@ -526,8 +526,8 @@ namespace ZenvaTor.Helpers
                         // 1500)).
                         var validationIteration = random.Next(1000, 2000);
                         // The hash is taken over the key before any password alteration.
-                        // GetMessage also applies the password before hashing, so the two paths
-                        // only agree when no password is used.
+                        // GetMessage applies the password again before hashing, which undoes it,
+                        // so the two paths agree with or without a password.
                         var strValidationKeyHash = CryptoHelper.GetSHA512HashOfBytes(CryptoHelper.AlterBinary(strValidationKey, key, validationIteration, 32));
                         var crValidationKeyHash = HandShakeHelper.EncryptStringToB64(handShake, strValidationKeyHash);
                         strEncryptedValidationKey = string.Format("&vh={0}&vhi={1}", Uri.EscapeDataString(strValidationKey), validationIteration);
