@@ -164,9 +164,7 @@ namespace JalvaVexStandIn
         public GetSESARRestoreAnswer GetSESARRestore(GetSESARRestoreArgs args)
         {
             var account = Authorize(args.CryptedHandShakeID, args.AccessKey, args.Serial, args.User, out var handShake);
-            Agent agent;
-            try { agent = AgentOf(account, handShake, args.CryptedHashKey); }
-            catch (KeyNotFoundException ex) { return new GetSESARRestoreAnswer() { Status = 404, Data = ex.Message, CryptedRestoreList = Encrypt(handShake, "[]") }; }
+            var agent = AgentOf(account, handShake, args.CryptedHashKey);
             var list = restores.Values.Where(r => r.Serial == account.Serial && r.Status == null).Select(r =>
             {
                 var sealedRequests = Seal(agent, Messages.Values.Where(m => m.Serial == r.Serial && r.TrackingIDs.Contains(m.TrackingID)).Select(m => new MessengingRequest()

@@ -82,6 +82,7 @@ namespace ZenvaTor.Tests
         public void HtmlIsCleaned()
         {
             Assert.Equal("<p>text</p>", HtmlHelper.RemoveUnwantedTag("<p><SCRIPT src='x'>text</script></p>", "script"));
+            Assert.Equal("bold<br>", HtmlHelper.RemoveUnwantedTag("<b>bold</b><br>", "b"));
             Assert.Equal("&lt;p&gt;text&lt;/p&gt;", HtmlHelper.RemoveUnwantedTag("&lt;p&gt;&lt;b&gt;text&lt;/b&gt;&lt;/p&gt;", "b"));
             Assert.Equal("<a href='u'  target='_blank' >x</a>", HtmlHelper.ReplaceTargetLinkForBlank("<a href='u' target=\"_self\">x</a>"));
         }
@@ -200,7 +201,7 @@ namespace ZenvaTor.Tests
                 Assert.Equal("application/json {\"a\":1}", NotificationHelper.POSTWSJson(url + "ok", "{\"a\":1}", out var status));
                 Assert.Equal(HttpStatusCode.Created, status);
                 Assert.Null(NotificationHelper.POSTWs(url + "missing", "x", "text/plain", out status));
-                Assert.Equal(HttpStatusCode.InternalServerError, status);
+                Assert.Equal(HttpStatusCode.NotFound, status);
                 await server;
             }
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -68,6 +69,13 @@ namespace ZenvaTor.Tests
             Assert.NotEqual(200, Open(link, "wrong").Status);
             var a4 = link.IndexOf("&A4=") + 4;
             Assert.NotEqual(200, Open(link.Substring(0, a4) + (link[a4] == 'A' ? 'B' : 'A') + link.Substring(a4 + 1), "s3cret").Status);
+
+            // A body that can't be decrypted fails the open with 500 and the reason.
+            var first = answer.RecipientsAnswer[0].Answer;
+            standIn.Server.Service.Messages.Values.Single(m => m.TrackingID == first.TrackingID).CryptedMessage = Convert.ToBase64String(new byte[5]);
+            var broken = Open(first.URL, "s3cret");
+            Assert.Equal(500, broken.Status);
+            Assert.NotNull(broken.Data);
         }
 
         [Fact]

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Text.RegularExpressions;
+using System.Web;
 using JalvaVexStandIn;
 using Newtonsoft.Json.Linq;
 using ZenvaTor.Helpers;
@@ -41,9 +41,16 @@ namespace ZenvaTor.Tests
             Assert.NotEqual("file secret", File.ReadAllText(file));
 
             Assert.Null(Decrypt(salted, "wrong"));
+            // Text that can't be decrypted leaves the files as they are.
+            Assert.Null(Decrypt(new StoreItem() { ReferenceID = salted.ReferenceID, Part1 = salted.Part1, Base64CryptedString = Convert.ToBase64String(new byte[5]) }, "pepper", file));
+            Assert.NotEqual("file secret", File.ReadAllText(file));
             Assert.Equal("text secret", Decrypt(salted, "pepper", file));
             Assert.Equal("file secret", File.ReadAllText(file));
             Assert.Equal("plain secret", Decrypt(plain, null));
+            // A new text under a salted item's reference.
+            var more = StoreHelper.StoreText(new StoreTextArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword, "more secret", salted) { SaltPassword = "pepper" });
+            Assert.Equal(salted.ReferenceID, more.ReferenceID);
+            Assert.Equal("more secret", Decrypt(more, "pepper"));
 
             Assert.True(StoreHelper.DeleteStoredItem(new CleanupStoreItemArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword, salted) { SaltPassword = "pepper" }));
             Assert.True(StoreHelper.DeleteStoredItem(new CleanupStoreItemArgs(StandInFixture.Endpoint, account.Serial, account.ApiUser, account.ApiPassword, plain)));
@@ -73,15 +80,15 @@ namespace ZenvaTor.Tests
         public void SharesAChatLinkAndRefusesAnEmptySerial()
         {
             ShareChatLinkArgs Args(Guid serial) => new ShareChatLinkArgs(StandInFixture.Endpoint, serial, account.ApiUser, account.ApiPassword)
-            { Coordonate = "carol@example.com", ShareMode = ShareChatMode.Email, CultureID = "en-ca", MyName = "Alice", SessionName = "Budget" };
+            { Coordonate = "carol@example.com", ShareMode = ShareChatMode.Email, CultureID = "en-ca", MyName = "Alice & Bob", SessionName = "Budget" };
 
             Assert.Equal(200, ChatHelper.ShareChatLink(Args(account.Serial), out var myLink));
             var shared = standIn.Server.Service.SharedChats.Last();
             Assert.Equal("carol@example.com", shared.Coordonate);
             Assert.StartsWith("https://www.sharing-portal.example/secure-chat.aspx?partyToken=", shared.Link);
-            Assert.EndsWith("&title=Alice", shared.Link);
-            JObject Token(string link) => JObject.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(Regex.Match(link, "Token=([^&]+)").Groups[1].Value)));
-            Assert.Equal((string)Token(myLink)["From"], (string)Token(shared.Link)["To"]);
+            Assert.Equal("Alice & Bob", HttpUtility.ParseQueryString(new Uri(shared.Link).Query)["title"]);
+            JObject Token(string link, string name) => JObject.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(HttpUtility.ParseQueryString(new Uri(link).Query)[name])));
+            Assert.Equal((string)Token(myLink, "myToken")["From"], (string)Token(shared.Link, "partyToken")["To"]);
 
             Assert.Equal(403, ChatHelper.ShareChatLink(Args(Guid.Empty), out _));
         }
@@ -109,8 +116,12 @@ namespace ZenvaTor.Tests
             var words = ThesaurusHelper.RefreshThesaurusList(new BaseEndPointConfiguration(StandInFixture.Endpoint));
             Assert.Equal(new[] { "confidential", "salary" }, words.Select(w => w.Word));
             var detected = ThesaurusHelper.DetectSensitiveWordsInContent(text, words);
-            Assert.Equal(new[] { " salary ", " confidential " }, detected.Keys);
+            Assert.Equal(new[] { "salary", "confidential" }, detected.Keys);
             Assert.Equal(new[] { "The salary is low.", " This is confidential data." }, detected.Values.SelectMany(w => w.Sentences));
+            // A term counts under one key wherever it stands, and is matched as literal text.
+            detected = ThesaurusHelper.DetectSensitiveWordsInContent("salary is low. We use C++ daily. The salary is high.", words.Concat(new[] { new Thesaurus() { Word = "C++" } }));
+            Assert.Equal(new[] { "salary", "C++" }, detected.Keys);
+            Assert.Equal(2, detected["salary"].Count);
             Assert.Equal(words.Select(w => w.ID), SensitiveTextPatternsHelper.RefreshSensitiveTextPatternsList(new BaseEndPointConfiguration(StandInFixture.Endpoint)).Select(p => p.ID));
 
             var patterns = SensitiveTextPatternsHelper.GetSEAndBusinessSensitiveTextPatternsList(new Models.Args.GetSEAndBusinessSensitiveTextPatternsListArgs()

@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Web;
 using ZenvaTor.Models.Args;
 using ZenvaTor.JalvaVex;
 
@@ -40,10 +41,10 @@ namespace ZenvaTor.Helpers
 
             // The party gets the token naming them as From and titled with the sender's name,
             // while the caller's own link uses the session name.
-            var yourLink = "https://www.sharing-portal.example/" + platformPath + "?partyToken=" + yourToken + "&title=" + args.MyName;
+            var yourLink = "https://www.sharing-portal.example/" + platformPath + "?partyToken=" + HttpUtility.UrlEncode(yourToken) + "&title=" + HttpUtility.UrlEncode(args.MyName);
             // myLink is assigned before any early return, so the caller gets a link even when the
             // status is 500 or 403.
-            myLink = "https://www.sharing-portal.example/" + platformPath + "?myToken=" + myToken + "&title=" + args.SessionName;
+            myLink = "https://www.sharing-portal.example/" + platformPath + "?myToken=" + HttpUtility.UrlEncode(myToken) + "&title=" + HttpUtility.UrlEncode(args.SessionName);
             var handShakeKey = HandShakeHelper.GenerateHandShakeKey<_0217SoapClient>(args);
             // Returns 500 without contacting the service when no handshake key was produced.
             if (handShakeKey == null || handShakeKey.Key == null)

@@ -72,9 +72,9 @@ namespace ZenvaTor.Helpers
                 {
                     return false;
                 }
-                // Takes the original text after "@", not the IDN-normalized form, so lists are
-                // compared against the raw domain.
-                var domain = emailAddress.Split('@')[1];
+                // Takes the original text after "@", not the IDN-normalized form, lowercased and
+                // trimmed as the domain lists are.
+                var domain = emailAddress.Split('@')[1].ToLower().Trim();
 
                 if (ignoreDisposableDomains==false && DomainHelper.IsNotDisposableDomain(domain) == false)
                 {

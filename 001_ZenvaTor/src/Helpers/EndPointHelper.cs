@@ -15,7 +15,7 @@ namespace ZenvaTor.Helpers
             // Only the direct base type is checked; a proxy deriving through an intermediate class
             // returns null here.
             var baseType =(epService).GetType().BaseType;
-            if (baseType.GetGenericTypeDefinition().IsAssignableFrom(typeof(ClientBase<>)))
+            if (baseType.IsGenericType && baseType.GetGenericTypeDefinition().IsAssignableFrom(typeof(ClientBase<>)))
             {
                 var endPoint = (ServiceEndpoint)(epService).GetType().GetProperty("Endpoint").GetValue(epService, null);
 

@@ -34,7 +34,9 @@ namespace ZenvaTor.Helpers
             try
             {
                 var host = new Uri(root).Host;
-                return host.EndsWith(".localhost.com", StringComparison.OrdinalIgnoreCase);
+                // The development path holds only for a host that resolves to this machine alone.
+                return host.EndsWith(".localhost.com", StringComparison.OrdinalIgnoreCase)
+                    && Array.TrueForAll(Dns.GetHostAddresses(host), IPAddress.IsLoopback);
             }
             catch
             {

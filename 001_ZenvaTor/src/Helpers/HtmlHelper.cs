@@ -8,7 +8,7 @@ namespace ZenvaTor.Helpers
         public static string RemoveUnwantedTag(string content, params string[] tags)
         {
             bool isEncode = false;
-            if (!content.Contains("<"))
+            if (!content.Contains("<") && HttpUtility.HtmlDecode(content).Contains("<"))
             {
                 isEncode = true;
             }
@@ -18,7 +18,7 @@ namespace ZenvaTor.Helpers
 
             foreach (var item in tags)
             {
-                content = Regex.Replace(content, "<" + item + "[^>]*>|</" + item + "[^>]*>", string.Empty, RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                content = Regex.Replace(content, "<" + item + "\\b[^>]*>|</" + item + "\\b[^>]*>", string.Empty, RegexOptions.IgnoreCase | RegexOptions.Multiline);
             }
 
             if (isEncode)
@@ -29,14 +29,14 @@ namespace ZenvaTor.Helpers
 
         public static string ReplaceTargetLinkForBlank(string content)
         {
-            var matchs = Regex.Matches(content, @"<a[^>]*>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            var matchs = Regex.Matches(content, @"<a\b[^>]*>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
             foreach (Match match in matchs)
             {
                 content = content.Replace(match.Value, Regex.Replace(match.Value, "target=(\"[^\"]*\"|'[^']*')", ""));
             }
             
-            matchs = Regex.Matches(content, @"<a[^>]*>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            matchs = Regex.Matches(content, @"<a\b[^>]*>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
             foreach (Match match in matchs)
             {

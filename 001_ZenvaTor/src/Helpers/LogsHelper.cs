@@ -78,9 +78,9 @@ namespace ZenvaTor.Helpers
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // ignored
+                StatusHelper.SetStatus(HttpStatusCode.InternalServerError, response, ex.ToString());
             }
 
             return response;

@@ -798,6 +798,7 @@ namespace ZenvaTor.Helpers
                     , HttpUtility.UrlEncode(Convert.ToBase64String(rsaKey.Encrypt(A1, true)))
                     , new Guid(aesIv)
                     );
+            rsaKey.Dispose();
 
             chunk1 += urlParameters;
             var TransformedMail = new SEMail()
@@ -1387,6 +1388,8 @@ namespace ZenvaTor.Helpers
             }
             catch (Exception e)
             {
+                finalMessage.Status = 500;
+                finalMessage.Data = e.Message;
             }
 
             return finalMessage;

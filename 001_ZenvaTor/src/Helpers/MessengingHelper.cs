@@ -125,10 +125,9 @@ namespace ZenvaTor.Helpers
                         CryptedHashKey = HandShakeHelper.EncryptStringToB64(handShakeKey, hashKey)
                     });
 
-                    // The list is decrypted and deserialized before Status is looked at. A
-                    // non-success answer whose CryptedRestoreList cannot be decrypted will throw
-                    // here.
-                    List<MessengingRestore> deserializedRestoreList = SerializationHelper.DeserializeFromJson<List<MessengingRestore>>(HandShakeHelper.DecryptStringFromBase64(handShakeKey, messenging.CryptedRestoreList));
+                    // The list is read only from a success answer; any other answer gives an
+                    // empty list with the server's status and data.
+                    List<MessengingRestore> deserializedRestoreList = messenging.Status == 200 ? SerializationHelper.DeserializeFromJson<List<MessengingRestore>>(HandShakeHelper.DecryptStringFromBase64(handShakeKey, messenging.CryptedRestoreList)) : new List<MessengingRestore>();
 
                     // The list is created even when there are no restores, so callers get an empty
                     // list instead of null once this point is reached.

@@ -22,15 +22,17 @@ namespace ZenvaTor.Helpers
         [Obsolete("Ne pas utilisé ca")]
         public static bool IsNetworkAvailable(string pingURL = "www.messaging-portal.example")
         {
-            Ping p = new Ping();
-            try
+            using (Ping p = new Ping())
             {
-                PingReply all = p.Send(pingURL, 1);
-                return true;
-            }
-            catch (Exception)
-            {
+                try
+                {
+                    PingReply all = p.Send(pingURL, 1000);
+                    return all.Status == IPStatus.Success;
+                }
+                catch (Exception)
+                {
 
+                }
             }
             return false;
         }

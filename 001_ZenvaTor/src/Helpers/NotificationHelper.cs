@@ -31,8 +31,10 @@ namespace ZenvaTor.Helpers
                     }
                 }
             }
-            catch (WebException)
+            catch (WebException ex)
             {
+                if (ex.Response is HttpWebResponse error)
+                    status = error.StatusCode;
             }
             return null;
         }

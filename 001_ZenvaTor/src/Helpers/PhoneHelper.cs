@@ -123,7 +123,7 @@ namespace ZenvaTor.Helpers
                 if (!phoneNumber.StartsWith("+"))
                 {
                     // Validate the country code format
-                    System.Text.RegularExpressions.Regex countryCodeRegex = new System.Text.RegularExpressions.Regex(@"\+?[1-9]{1,3}");
+                    System.Text.RegularExpressions.Regex countryCodeRegex = new System.Text.RegularExpressions.Regex(@"^\+?[1-9]\d{0,2}$");
                     if (!countryCodeRegex.IsMatch(countryCode) && !CountriesHelper.Countries.Exists(c => c.phone_code == countryCode))
                     {
                         throw new ArgumentException("Invalid country code format.");

@@ -117,11 +117,11 @@ namespace ZenvaTor.Helpers
         public static List<Match> DetectSensitiveWordsInContent(string content, IEnumerable<SensitiveTextPattern> sensitiveTextPatternList)
         {
             var retour = new List<Match>();
-            // A pattern that throws, such as an invalid regular expression or null content, ends
-            // the scan. Matches already collected from earlier patterns are still returned.
-            try
+            // A pattern that throws, such as an invalid regular expression or null content, is
+            // skipped, and the scan goes on with the next one. No list gives no matches.
+            foreach (var sensitiveTextPattern in sensitiveTextPatternList ?? Enumerable.Empty<SensitiveTextPattern>())
             {
-                foreach (var sensitiveTextPattern in sensitiveTextPatternList)
+                try
                 {
                     Regex regex;
                     if (sensitiveTextPattern.SensitiveTextPatternType == JalvaVex.SensitiveTextPatternType.Word)
@@ -145,8 +145,8 @@ namespace ZenvaTor.Helpers
                         retour.AddRange(matches.Cast<Match>());
                     }
                 }
+                catch { }
             }
-            catch { }
 
             return retour;
         }

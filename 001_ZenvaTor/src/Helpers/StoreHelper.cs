@@ -150,8 +150,9 @@ namespace ZenvaTor.Helpers
                 // No error, contine with storing the key
                 if (args.ExistingStoreItem != null)
                 {
-                    //Encrypt Reference ID
-                    string c = HandShakeHelper.EncryptBinaryToB64(handShake, new Guid(args.ExistingStoreItem.ReferenceID).ToByteArray());
+                    //Encrypt Reference ID, with the salt reversed when the item was saved with a password
+                    Guid existingRefID = new Guid(args.ExistingStoreItem.ReferenceID);
+                    string c = HandShakeHelper.EncryptBinaryToB64(handShake, (args.ExistingStoreItem.IsPassword && !string.IsNullOrEmpty(args.SaltPassword) ? CryptoHelper.AlterGuid(args.SaltPassword, existingRefID) : existingRefID).ToByteArray());
 
                     // Ask the SecureExchange API to renew the Secure exchange contexte and share the key
                     storedKeyAnswer = cli.GetStoreCryptoKey(new GetStoreCryptoKeyArgs()
@@ -233,8 +234,8 @@ namespace ZenvaTor.Helpers
         /// </summary>
         private static string DecryptStoredString(StoreCryptoKeyAnswer storeAnswer, Guid part1, StoreItem storedItem, HandShake handShake, out byte[] key, out byte[] iv)
         {
-            // Both out values are null whenever decryption throws, and the method then returns
-            // null instead of rethrowing.
+            // When decryption throws, the method returns null instead of rethrowing, and the out
+            // values may be null or already set.
             key = null;
             iv = null;
             try
@@ -321,7 +322,8 @@ namespace ZenvaTor.Helpers
                         test.IV = iv;
                     }
 
-                    if (args.FilesPath != null)
+                    // Files are left as they are when the text could not be decrypted.
+                    if (test != null && args.FilesPath != null)
                         foreach (string s in args.FilesPath)
                         {
                             // Files are replaced in place by their decrypted content using the

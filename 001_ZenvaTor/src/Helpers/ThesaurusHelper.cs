@@ -75,11 +75,11 @@ namespace ZenvaTor.Helpers
             string glue = "";
             foreach (Thesaurus word in wordList)
             {
-                // Each term is put into the pattern as raw regex text, so any metacharacters in it
-                // act as regex syntax. Matching is case-sensitive. A term has to be bounded by
-                // whitespace or by the ends of the sentence, so a word followed by a full stop or
-                // comma is not matched.
-                regexPattern = regexPattern + glue + "((\\s|^)" + word.Word + "(\\s|\\r|\\n|$))";
+                // Each term is escaped, so it matches as literal text. Matching is case-sensitive.
+                // A term has to be bounded by whitespace or by the ends of the sentence, so a word
+                // followed by a full stop or comma is not matched. The bounds are looked at, not
+                // taken, so two terms one space apart both match.
+                regexPattern = regexPattern + glue + "((?<=\\s|^)" + Regex.Escape(word.Word) + "(?=\\s|\\r|\\n|$))";
                 glue = "|";
             }
             // An empty word list would give an empty pattern that matches everywhere, so return
@@ -100,8 +100,8 @@ namespace ZenvaTor.Helpers
                     thesaurusMatch.WordsMatchs = new List<string>();
                     foreach (Match match in matches)
                     {
-                        // The value includes the surrounding whitespace, so " secret" and "secret
-                        // " become separate keys in the result dictionary.
+                        // The value is the term alone, so each term has one key in the result
+                        // dictionary wherever it stands.
                         thesaurusMatch.WordsMatchs.Add(match.Value);
                     }
                     thesaurusMatchs.Add(thesaurusMatch);

@@ -15,10 +15,9 @@ namespace ZenvaTor.Helpers.Exceptions
         /// InvalidList  exception constructor
         /// </summary>
         /// <param name="description"></param>
-        public InvalidListException(string description)
+        public InvalidListException(string description) : base(description)
         {
-            // Only this property receives the description. The base exception's message is left at
-            // its default.
+            // Both this property and the base exception's message hold the description.
             Message = description;
         }
     }
