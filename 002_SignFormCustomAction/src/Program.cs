@@ -79,6 +79,8 @@ namespace SignFormCustomAction
             catch (Exception ex)
             {
                 Console.WriteLine($"Une erreur c'est produite {ex.Message}");
+                // A failed step must not look like a finished install to the installer.
+                Environment.ExitCode = 1;
                 Console.ReadLine();
             }
         }
