@@ -13,7 +13,7 @@ namespace SignFormCustomAction
         {
             try
             {
-                Console.WriteLine($"Décompression du packages");
+                Console.WriteLine("Décompression du packages");
 
                 if (!File.Exists(ZipPath))
                 {
@@ -25,11 +25,7 @@ namespace SignFormCustomAction
 
                 Console.WriteLine($"Décompression de {ZipPath} vers {ZipDir}");
 
-                string anonDirectoryName;
-                string[] subDirectories;
-
-                var directoryGuid = Guid.NewGuid();
-                anonDirectoryName = directoryGuid.ToString();
+                var anonDirectoryName = Guid.NewGuid().ToString();
                 var path = Path.Combine(ZipDir, anonDirectoryName);
                 Directory.CreateDirectory(path);
 
@@ -38,7 +34,7 @@ namespace SignFormCustomAction
                 // The listings are taken after extraction, so the GUID folder is among them; the
                 // directory loop skips it by a case-insensitive full-path compare.
                 string[] files = Directory.GetFiles(ZipDir);
-                subDirectories = Directory.GetDirectories(ZipDir);
+                string[] subDirectories = Directory.GetDirectories(ZipDir);
 
                 foreach (string file in files)
                 {
