@@ -17,13 +17,13 @@ namespace ZenvaTor.Helpers
         private static string ResolveNextNode(string path, out string childPath)
         {
             childPath = "";
-            int num = path.IndexOf('/');
-            if (num < 0)
+            int slashIndex = path.IndexOf('/');
+            if (slashIndex < 0)
             {
                 return path;
             }
-            childPath = path.Substring(num + 1);
-            return path.Substring(0, num);
+            childPath = path.Substring(slashIndex + 1);
+            return path.Substring(0, slashIndex);
         }
 
         /// <summary>
@@ -92,15 +92,15 @@ namespace ZenvaTor.Helpers
                     // FindNodeByPath returns null when no node matches.
                     if (node != null && node.HasChildNodes)
                     {
-                        foreach (XmlNode node2 in node.ChildNodes)
+                        foreach (XmlNode settingNode in node.ChildNodes)
                         {
                             // Key comparison ignores case; only the first matching entry is
                             // updated.
-                            if (node2.Attributes?[attributeKey] != null && string.Compare(node2.Attributes[attributeKey].Value, attributeKeyValue, true) == 0)
+                            if (settingNode.Attributes?[attributeKey] != null && string.Compare(settingNode.Attributes[attributeKey].Value, attributeKeyValue, true) == 0)
                             {
                                 // A matching element without the value attribute throws
                                 // NullReferenceException.
-                                node2.Attributes[attributeValue].Value = replacementValue;
+                                settingNode.Attributes[attributeValue].Value = replacementValue;
                                 // The file is saved immediately on the first match.
                                 doc.Save(filePath);
                                 // Refreshes the top-level section by its name, so the next

@@ -64,11 +64,11 @@ namespace ZenvaTor.Helpers
                 var signature = Convert.FromBase64String(init.signature);   // Signature over the public key (ML-DSA-87: 4627)
                 var hkdfSalt = Convert.FromBase64String(init.hkdfSalt);
 
-                if (publicKey.Length != 1568)
-                    throw new InvalidOperationException($"Server ML-KEM-1024 public key has wrong length: expected {1568}, got {publicKey.Length}.");
+                if (publicKey.Length != PostQuantumCryptoHelper.MLKem1024PublicKeySize)
+                    throw new InvalidOperationException($"Server ML-KEM-1024 public key has wrong length: expected {PostQuantumCryptoHelper.MLKem1024PublicKeySize}, got {publicKey.Length}.");
 
-                if (signature.Length != 4627)
-                    throw new InvalidOperationException($"Server ML-DSA-87 signature has wrong length: expected {4627}, got {signature.Length}.");
+                if (signature.Length != PostQuantumCryptoHelper.MLDsa87SignatureSize)
+                    throw new InvalidOperationException($"Server ML-DSA-87 signature has wrong length: expected {PostQuantumCryptoHelper.MLDsa87SignatureSize}, got {signature.Length}.");
 
                 // Verify the pinned master public key signature against the dynamic server key (public-key certificate pinning).
                 if (!IsLocalHost(root) && !PostQuantumCryptoHelper.VerifyMLDsa87Signature(publicKey, signature, MLKemPinnedKey.GetPublicKey()))
@@ -182,8 +182,7 @@ namespace ZenvaTor.Helpers
         /// <returns>A B64 string of the value.</returns>
         public static string EncryptStringToB64(HandShake hand, string plainText)
         {
-            var data = PostQuantumCryptoHelper.EncryptAesGcm(Encoding.UTF8.GetBytes(plainText), hand.Key, null);
-            return Convert.ToBase64String(data);
+            return Convert.ToBase64String(PostQuantumCryptoHelper.EncryptAesGcm(Encoding.UTF8.GetBytes(plainText), hand.Key, null));
         }
 
         /// <summary>
@@ -216,8 +215,7 @@ namespace ZenvaTor.Helpers
         /// <returns>Crypted B64 value</returns>
         public static string EncryptBinaryToB64(HandShake hand, byte[] binary)
         {
-            var data = PostQuantumCryptoHelper.EncryptAesGcm(binary, hand.Key, null);
-            return Convert.ToBase64String(data);
+            return Convert.ToBase64String(PostQuantumCryptoHelper.EncryptAesGcm(binary, hand.Key, null));
         }
 
         /// <summary>

@@ -74,9 +74,9 @@ namespace ZenvaTor.Helpers
 
 
             // 3) Sanity: ML-DSA-87 raw public key must be exactly 2592 bytes
-            if (key.Length != 2592)
+            if (key.Length != PostQuantumCryptoHelper.MLDsa87PublicKeySize)
                 throw new CryptographicException(
-                    $"Pinned ML-DSA-87 master key has wrong length: expected {2592} bytes, got {key.Length}.");
+                    $"Pinned ML-DSA-87 master key has wrong length: expected {PostQuantumCryptoHelper.MLDsa87PublicKeySize} bytes, got {key.Length}.");
 
             // This is reached only after both the hash check and the 2592-byte length check pass.
             return key;

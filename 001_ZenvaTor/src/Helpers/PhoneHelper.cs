@@ -69,7 +69,7 @@ namespace ZenvaTor.Helpers
         {
 
             //Convert the int array to a PhoneNumberType array
-            List<PhoneNumberType> t = numberTypes?.ToList().ConvertAll(new Converter<int, PhoneNumberType>(numberType =>
+            List<PhoneNumberType> phoneNumberTypes = numberTypes?.ToList().ConvertAll(new Converter<int, PhoneNumberType>(numberType =>
             {
                 PhoneNumberType pt;
                 if (!Enum.TryParse(numberType.ToString(), out pt))
@@ -80,7 +80,7 @@ namespace ZenvaTor.Helpers
             }));
 
             //Default to an empty list when no number type is provided
-            List<PhoneNumberType> ptypes = t ?? new List<PhoneNumberType> { };
+            List<PhoneNumberType> ptypes = phoneNumberTypes ?? new List<PhoneNumberType> { };
 
             return IsValidPhoneNumber(phoneNumber, null, ptypes.ToArray());
         }
@@ -180,19 +180,19 @@ namespace ZenvaTor.Helpers
 
                 // Remove invalid characters
                 phoneNumber = PhoneNumberUtil.Normalize(phoneNumber);
-                int num = 0;
-                ulong number = 0;
+                int countryCallingCode = 0;
+                ulong nationalNumber = 0;
                 PhoneNumber.Builder builder = new PhoneNumber.Builder();
 
                 //The country code of the phone number.
-                int.TryParse(countryCode, out num);
-                builder.SetCountryCode(num);
+                int.TryParse(countryCode, out countryCallingCode);
+                builder.SetCountryCode(countryCallingCode);
 
-                ulong.TryParse(phoneNumber, out number);
+                ulong.TryParse(phoneNumber, out nationalNumber);
 
                 finalPhoneNumber = "+" + countryCode + phoneNumber;
 
-                builder.SetNationalNumber(number);
+                builder.SetNationalNumber(nationalNumber);
 
 
                 builder.SetRawInput(finalPhoneNumber.Replace("+", "") ?? "");

@@ -30,11 +30,11 @@ namespace ZenvaTor.Helpers
             {
                 using (var ws = EndPointHelper.GetEndPoint<JalvaVex._0217SoapClient>(args))
                 {
-                    var secureExchangeUserAndThesauruses = ws.GetThesaurusList();
+                    var thesauruses = ws.GetThesaurusList();
 
                     // A null reply gives null. Null entries are dropped, so the array can be
                     // shorter than the server's list.
-                    return secureExchangeUserAndThesauruses?.Where(t => t != null).Select(t => new SensitiveTextPattern()
+                    return thesauruses?.Where(t => t != null).Select(t => new SensitiveTextPattern()
                     {
                         ID = t.ID,
                         Content = t.Word,
@@ -69,7 +69,7 @@ namespace ZenvaTor.Helpers
                     if (handShake?.Key != null)
                     {
                         //User
-                        var encriptedUser = HandShakeHelper.EncryptBinaryToB64(handShake, args.ApiUser.ToByteArray());
+                        var encryptedUser = HandShakeHelper.EncryptBinaryToB64(handShake, args.ApiUser.ToByteArray());
 
                         //Get Token
                         var tokenAnswer = ws.GetRequestToken(new JalvaVex.GetRequestTokenArgs()
@@ -78,14 +78,14 @@ namespace ZenvaTor.Helpers
                             DeviceID = string.IsNullOrEmpty(LicenceHelper.DeviceID) ? null : HandShakeHelper.EncryptStringToB64(handShake, LicenceHelper.DeviceID),
                             CryptedHandShakeID = handShake.CryptedHandShakeID,
                             Password = HandShakeHelper.EncryptBinaryToB64(handShake, args.ApiPassword.ToByteArray()),
-                            User = encriptedUser,
+                            User = encryptedUser,
                         });
 
                         //Call 
                         var ansServer = ws.GetSEAndBusinessSensitiveTextPatternsList(new JalvaVex.GetSEAndBusinessSensitiveTextPatternsListArgs()
                         {
                             AccessKey = tokenAnswer.GranttAccessKey,
-                            User = encriptedUser,
+                            User = encryptedUser,
                             CryptedHandShakeID = handShake.CryptedHandShakeID,
                             Serial = args.Serial,
                         });
@@ -174,10 +174,10 @@ namespace ZenvaTor.Helpers
             // A sentence runs from the start or a whitespace character up to a period, a line
             // break or the end of the text. Inside the class, $ is a literal dollar sign. For "Hi
             // there. Bye" this yields "Hi there." and " Bye".
-            var regex2 = new Regex(@"(^|\s)[^\.\r\n$]+(\.|\r|\n|$)");
+            var sentenceRegex = new Regex(@"(^|\s)[^\.\r\n$]+(\.|\r|\n|$)");
 
             // Iterate through all matches and keep the non-blank ones
-            foreach (Match foundMatch in regex2.Matches(content))
+            foreach (Match foundMatch in sentenceRegex.Matches(content))
             {
                 // Whitespace-only matches are skipped, but the values that are kept are not
                 // trimmed and may start with a space.

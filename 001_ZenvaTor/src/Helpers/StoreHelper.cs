@@ -20,7 +20,7 @@ namespace ZenvaTor.Helpers
             using (cli = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
             {
                 // The encrypted user is computed once and reused for every call that follows.
-                string crytedApiUser = HandShakeHelper.EncryptBinaryToB64(handShake, args.ApiUser.ToByteArray());
+                string cryptedApiUser = HandShakeHelper.EncryptBinaryToB64(handShake, args.ApiUser.ToByteArray());
                 // We get a grantt key for later call, no need to re auth
                 grantKey  = cli.GetRequestToken(new GetRequestTokenArgs()
                 {
@@ -28,7 +28,7 @@ namespace ZenvaTor.Helpers
                     DeviceID = !string.IsNullOrEmpty(LicenceHelper.DeviceID) ? HandShakeHelper.EncryptStringToB64(handShake, LicenceHelper.DeviceID) : null,
                     CryptedHandShakeID = handShake.CryptedHandShakeID,
                     Password = HandShakeHelper.EncryptBinaryToB64(handShake, args.ApiPassword.ToByteArray()),
-                    User = crytedApiUser
+                    User = cryptedApiUser
                 });
 
                 Guid part1, refID;
@@ -52,28 +52,27 @@ namespace ZenvaTor.Helpers
                 }
 
                 string cryptedRefId = HandShakeHelper.EncryptBinaryToB64(handShake, refID.ToByteArray());
-                StoreCryptoKeyAnswer storedKeyAnwer = cli.GetStoreCryptoKey(new GetStoreCryptoKeyArgs()
+                StoreCryptoKeyAnswer storedKeyAnswer = cli.GetStoreCryptoKey(new GetStoreCryptoKeyArgs()
                 {
                     CryptedHandShakeID = handShake.CryptedHandShakeID,
                     Serial = args.Serial,
-                    User = crytedApiUser,
+                    User = cryptedApiUser,
                     AccessKey = grantKey.GranttAccessKey,
                     CryptedReferenceID = cryptedRefId
                 });
                 // Any status other than 200 falls through and returns false; nothing is cleaned
                 // up.
-                if (storedKeyAnwer.Status == 200)
+                if (storedKeyAnswer.Status == 200)
                 {
                     // Deletion goes ahead only if the stored text actually decrypts with part1 and
                     // the returned part2. This proves the caller holds the matching item.
-                    string s = DecryptStoredString(storedKeyAnwer, part1, args.StoredItem, handShake, out _, out _);
+                    string decryptedText = DecryptStoredString(storedKeyAnswer, part1, args.StoredItem, handShake, out _, out _);
                     // We test that the part are good to send the request.
-                    if (!string.IsNullOrEmpty(s))
+                    if (!string.IsNullOrEmpty(decryptedText))
                     {
 
-                        Guid part2 = new Guid(HandShakeHelper.DecryptBinaryFromBytes(handShake, Convert.FromBase64String(storedKeyAnwer.CryptedPart2Key)));
-                        var bytes = Convert.FromBase64String(storedKeyAnwer.CryptedIv);
-                        byte[] iv = HandShakeHelper.DecryptBinaryFromBytes(handShake, bytes);
+                        Guid part2 = new Guid(HandShakeHelper.DecryptBinaryFromBytes(handShake, Convert.FromBase64String(storedKeyAnswer.CryptedPart2Key)));
+                        byte[] iv = HandShakeHelper.DecryptBinaryFromBytes(handShake, Convert.FromBase64String(storedKeyAnswer.CryptedIv));
 
                         // Part2 and the IV are decrypted and then re-encrypted under the
                         // handshake, so the service receives back exactly what it sent.
@@ -87,23 +86,23 @@ namespace ZenvaTor.Helpers
                             DeviceID = !string.IsNullOrEmpty(LicenceHelper.DeviceID) ? HandShakeHelper.EncryptStringToB64(handShake, LicenceHelper.DeviceID) : null,
                             CryptedHandShakeID = handShake.CryptedHandShakeID,
                             Password = HandShakeHelper.EncryptBinaryToB64(handShake, args.ApiPassword.ToByteArray()),
-                            User = crytedApiUser
+                            User = cryptedApiUser
                         });
 
 
 
-                        CleanupKeyAnswer r = cli.CleanupKey(new CleanupKeyArgs()
+                        CleanupKeyAnswer cleanupAnswer = cli.CleanupKey(new CleanupKeyArgs()
                         {
                             CryptedHandShakeID = handShake.CryptedHandShakeID,
                             Serial = args.Serial,
-                            User = crytedApiUser,
+                            User = cryptedApiUser,
                             AccessKey = grantKey.GranttAccessKey,
                             CryptedReferenceID = cryptedRefId,
                             CryptedIV = cryptedIv,
                             CryptedPart2 = cryptedPart2
                         });
 
-                        if (r.Status == 200)
+                        if (cleanupAnswer.Status == 200)
                             return true;
                     }
                 }
@@ -130,7 +129,7 @@ namespace ZenvaTor.Helpers
             {
                 // Some basic reencryption. This double encryption servers the propose to authentify the client
                 //  without sending again the password (a little extra layer of protection).
-                string crytedApiUser = HandShakeHelper.EncryptBinaryToB64(handShake, args.ApiUser.ToByteArray());
+                string cryptedApiUser = HandShakeHelper.EncryptBinaryToB64(handShake, args.ApiUser.ToByteArray());
 
                 // We get a grantt key for later call, no need to re auth
                 GranttKeyAnswer grantKey = cli.GetRequestToken(new GetRequestTokenArgs()
@@ -139,7 +138,7 @@ namespace ZenvaTor.Helpers
                     DeviceID = !string.IsNullOrEmpty(LicenceHelper.DeviceID) ? HandShakeHelper.EncryptStringToB64(handShake, LicenceHelper.DeviceID) : null,
                     CryptedHandShakeID = handShake.CryptedHandShakeID,
                     Password = HandShakeHelper.EncryptBinaryToB64(handShake, args.ApiPassword.ToByteArray()),
-                    User = crytedApiUser
+                    User = cryptedApiUser
                 });
 
 
@@ -152,16 +151,16 @@ namespace ZenvaTor.Helpers
                 {
                     //Encrypt Reference ID, with the salt reversed when the item was saved with a password
                     Guid existingRefID = new Guid(args.ExistingStoreItem.ReferenceID);
-                    string c = HandShakeHelper.EncryptBinaryToB64(handShake, (args.ExistingStoreItem.IsPassword && !string.IsNullOrEmpty(args.SaltPassword) ? CryptoHelper.AlterGuid(args.SaltPassword, existingRefID) : existingRefID).ToByteArray());
+                    string cryptedRefId = HandShakeHelper.EncryptBinaryToB64(handShake, (args.ExistingStoreItem.IsPassword && !string.IsNullOrEmpty(args.SaltPassword) ? CryptoHelper.AlterGuid(args.SaltPassword, existingRefID) : existingRefID).ToByteArray());
 
                     // Ask the SecureExchange API to renew the Secure exchange contexte and share the key
                     storedKeyAnswer = cli.GetStoreCryptoKey(new GetStoreCryptoKeyArgs()
                     {
                         CryptedHandShakeID = handShake.CryptedHandShakeID,
                         Serial = args.Serial,
-                        User = crytedApiUser,
+                        User = cryptedApiUser,
                         AccessKey = grantKey.GranttAccessKey,
-                        CryptedReferenceID = c
+                        CryptedReferenceID = cryptedRefId
                     });
                 }
                 else
@@ -171,7 +170,7 @@ namespace ZenvaTor.Helpers
                     {
                         CryptedHandShakeID = handShake.CryptedHandShakeID,
                         Serial = args.Serial,
-                        User = crytedApiUser,
+                        User = cryptedApiUser,
                         AccessKey = grantKey.GranttAccessKey
                     });
                 }
@@ -259,7 +258,7 @@ namespace ZenvaTor.Helpers
         /// </summary>
         public static DecryptedStoredText DecryptStoredText(DecryptStoredTextArgs args)
         {
-            DecryptedStoredText test = null;
+            DecryptedStoredText result = null;
 
             HandShake handShake = HandShakeHelper.GenerateHandShakeKey<_0217SoapClient>(args);
 
@@ -267,7 +266,7 @@ namespace ZenvaTor.Helpers
             {
                 // Some basic reencryption. This double encryption servers the propose to authentify the client
                 //  without sending again the password (a little extra layer of protection).
-                string crytedApiUser = HandShakeHelper.EncryptBinaryToB64(handShake, args.ApiUser.ToByteArray());
+                string cryptedApiUser = HandShakeHelper.EncryptBinaryToB64(handShake, args.ApiUser.ToByteArray());
                 // We get a grantt key for later call, no need to re auth
                 GranttKeyAnswer grantKey = cli.GetRequestToken(new GetRequestTokenArgs()
                 {
@@ -275,7 +274,7 @@ namespace ZenvaTor.Helpers
                     DeviceID = !string.IsNullOrEmpty(LicenceHelper.DeviceID) ? HandShakeHelper.EncryptStringToB64(handShake, LicenceHelper.DeviceID) : null,
                     CryptedHandShakeID = handShake.CryptedHandShakeID,
                     Password = HandShakeHelper.EncryptBinaryToB64(handShake, args.ApiPassword.ToByteArray()),
-                    User = crytedApiUser
+                    User = cryptedApiUser
                 });
                 // Check if the reference ID are encrypted. If yes, we need to decrypt them.
                 Guid part1, refID;
@@ -299,31 +298,31 @@ namespace ZenvaTor.Helpers
                 string cryptedRefId = HandShakeHelper.EncryptBinaryToB64(handShake, refID.ToByteArray());
 
                 // We get the key against our party 
-                StoreCryptoKeyAnswer cai = cli.GetStoreCryptoKey(new GetStoreCryptoKeyArgs()
+                StoreCryptoKeyAnswer storedKeyAnswer = cli.GetStoreCryptoKey(new GetStoreCryptoKeyArgs()
                 {
                     CryptedHandShakeID = handShake.CryptedHandShakeID,
                     Serial = args.Serial,
-                    User = crytedApiUser,
+                    User = cryptedApiUser,
                     AccessKey = grantKey.GranttAccessKey,
                     CryptedReferenceID = cryptedRefId
                 });
 
                 // Null is returned both when the service refuses and when local decryption fails.
-                if (cai.Status == 200)
+                if (storedKeyAnswer.Status == 200)
                 {
-                    test = new DecryptedStoredText();
-                    test.DecryptedText = DecryptStoredString(cai, part1, args.StoredItem, handShake, out byte[] key, out byte[] iv);
+                    result = new DecryptedStoredText();
+                    result.DecryptedText = DecryptStoredString(storedKeyAnswer, part1, args.StoredItem, handShake, out byte[] key, out byte[] iv);
 
-                    if (test.DecryptedText == null)
-                        test = null;
+                    if (result.DecryptedText == null)
+                        result = null;
                     else
                     {
-                        test.Key = key;
-                        test.IV = iv;
+                        result.Key = key;
+                        result.IV = iv;
                     }
 
                     // Files are left as they are when the text could not be decrypted.
-                    if (test != null && args.FilesPath != null)
+                    if (result != null && args.FilesPath != null)
                         foreach (string s in args.FilesPath)
                         {
                             // Files are replaced in place by their decrypted content using the
@@ -334,7 +333,7 @@ namespace ZenvaTor.Helpers
                 }
             }
 
-            return test;
+            return result;
         }
 
         /// <summary>
