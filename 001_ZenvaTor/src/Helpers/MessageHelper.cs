@@ -189,8 +189,7 @@ namespace ZenvaTor.Helpers
         /// </summary>
         public static MultiRecipientAnswer MultiRecipientMessage(MutliRecipientArgs args)
         {
-            var fileHelper = new FileHelper();
-            return MultiRecipientMessage(args, fileHelper);
+            return MultiRecipientMessage(args, new FileHelper());
         }
 
 
@@ -481,13 +480,13 @@ namespace ZenvaTor.Helpers
                         // Numeric limits are sent as encrypted strings formatted with the current
                         // culture.
                         var crMaxOpenTime = Convert.ToBase64String(HandShakeHelper.EncryptStringToBytes(handShake, args.MaximumOpenTime.ToString()));
-                        var crMaxExpirationDelias = Convert.ToBase64String(HandShakeHelper.EncryptStringToBytes(handShake, args.MinutesExpiration.ToString()));
+                        var crMinutesExpiration = Convert.ToBase64String(HandShakeHelper.EncryptStringToBytes(handShake, args.MinutesExpiration.ToString()));
                         var crName = Convert.ToBase64String(HandShakeHelper.EncryptStringToBytes(handShake, args.Name));
 
-                        string crExtentionConfig = null;
+                        string crExtensionConfig = null;
                         if (args.ExtensionConfiguration != null)
                         {
-                            crExtentionConfig = HandShakeHelper.EncryptStringToB64(handShake, SerializationHelper.SerializeToJson(args.ExtensionConfiguration));
+                            crExtensionConfig = HandShakeHelper.EncryptStringToB64(handShake, SerializationHelper.SerializeToJson(args.ExtensionConfiguration));
                         }
 
                         // Empty string rather than null when there are no files. This only happens
@@ -568,12 +567,12 @@ namespace ZenvaTor.Helpers
                             ReturnHTML = args.GetBackHtml,
                             Files = crFiles,
                             MaximumOpenTime = crMaxOpenTime,
-                            MinutesExpiration = crMaxExpirationDelias,
+                            MinutesExpiration = crMinutesExpiration,
                             CreateMessageCopy = args.CreateMessageCopy,
                             Recipients = recipients.ToArray(),
                             Name = crName,
                             ClearTextNotification = args.ClearTextNotification,
-                            CryptedExtensionConfiguration = crExtentionConfig,
+                            CryptedExtensionConfiguration = crExtensionConfig,
                             Base64SignFilesRequiredList = crFilesToSignList,
                             CryptedSignManifest = crSignManifest,
                             OwnerDontNeedToSign = args.OwnerDontNeedToSign,
@@ -600,9 +599,7 @@ namespace ZenvaTor.Helpers
                                 // transformation. That transformation stores key halves on the
                                 // SEMS.
                                 var convertedAnswer = ConvertWsMessageAnswer(recipientAnswer.Answer, strEncryptedValidationKey, !string.IsNullOrEmpty(args.Password), handShake, key, iv);
-                                bool confimMessenging = recipientAnswer.IsMessenging;
-
-                                if (confimMessenging)
+                                if (recipientAnswer.IsMessenging)
                                 {
                                     MessengingHelper.ConfirmMessenging(new SDKConfirmMessengingArgs()
                                     {
@@ -896,7 +893,7 @@ namespace ZenvaTor.Helpers
         /// Returns the endpoint's handshake authorization id. The client is disposed after the one
         /// call.
         /// </summary>
-        private static Guid GetHandShakeAutorization(IEndPointConfiguration endpointConfig)
+        private static Guid GetHandShakeAuthorization(IEndPointConfiguration endpointConfig)
         {
             using (JalvaVex._0217SoapClient endPoint = EndPointHelper.GetEndPoint<JalvaVex._0217SoapClient>(endpointConfig))
             {
@@ -1063,9 +1060,9 @@ namespace ZenvaTor.Helpers
         {
             ZenvaTor.SEMS.JalvaVex.GetKeysAnswer getKeysAnswer = null;
 
-            var baseLic = new BaseEndPointConfiguration();
+            var semsEndPointConfig = new BaseEndPointConfiguration();
             // The SEMS endpoint comes from settings, not from args.
-            baseLic.EndPointUri = new Uri(SettingsHelper.SEMSEndPoint);
+            semsEndPointConfig.EndPointUri = new Uri(SettingsHelper.SEMSEndPoint);
 
             msgGuid = null;
             cpart = null;
@@ -1075,9 +1072,9 @@ namespace ZenvaTor.Helpers
             #region SAUS
             //
             // Connect to the SAUS, get keys
-            using (ZenvaTor.SEMS.JalvaVex.SEMS_APISoapClient endPoint = EndPointHelper.GetEndPoint<ZenvaTor.SEMS.JalvaVex.SEMS_APISoapClient>(baseLic))
+            using (ZenvaTor.SEMS.JalvaVex.SEMS_APISoapClient endPoint = EndPointHelper.GetEndPoint<ZenvaTor.SEMS.JalvaVex.SEMS_APISoapClient>(semsEndPointConfig))
             {
-                var handShake = HandShakeHelper.GenerateHandShakeKey<ZenvaTor.SEMS.JalvaVex.SEMS_APISoapClient>(baseLic);
+                var handShake = HandShakeHelper.GenerateHandShakeKey<ZenvaTor.SEMS.JalvaVex.SEMS_APISoapClient>(semsEndPointConfig);
 
                 getKeysAnswer = endPoint.GetKeys(new ZenvaTor.SEMS.JalvaVex.GetKeysArgs()
                 {
@@ -1347,8 +1344,7 @@ namespace ZenvaTor.Helpers
                                 #region Reply
                                 if (!string.IsNullOrEmpty(answer.ReplyID))
                                 {
-                                    Guid guidReplyID = Guid.Empty;
-                                    guidReplyID = new Guid(HandShakeHelper.DecryptBinaryFromBytes(handShake, Convert.FromBase64String(answer.ReplyID)));
+                                    Guid guidReplyID = new Guid(HandShakeHelper.DecryptBinaryFromBytes(handShake, Convert.FromBase64String(answer.ReplyID)));
                                     // A reply id is registered on the server as soon as the
                                     // message is opened.
                                     endPoint.RegisterReply(new JalvaVex.RegisterReplyArgs()
@@ -1474,7 +1470,6 @@ namespace ZenvaTor.Helpers
         public static GetEnvelopesResponse GetEnvelopes(GetEnvelopesArgs args)
         {
             GetEnvelopesResponse enveloppes = new GetEnvelopesResponse();
-            enveloppes = new GetEnvelopesResponse();
             using (JalvaVex._0217SoapClient endPoint = EndPointHelper.GetEndPoint<JalvaVex._0217SoapClient>(args))
             {
                 enveloppes.Answers = new List<GetEnveloppeResponse>();
@@ -1511,18 +1506,18 @@ namespace ZenvaTor.Helpers
                             string[] crAuthorizedExtensions = null;
                             if (args.AuthorizedExtensions != null && args.AuthorizedExtensions.Length > 0)
                             {
-                                List<string> crAutorizedExtensionsLst = new List<string>();
+                                List<string> crAuthorizedExtensionsLst = new List<string>();
                                 foreach (var extension in args.AuthorizedExtensions)
                                 {
                                     // Validate if it's a valid extension
                                     if (MimeHelper.IsValidExtension(extension))
                                     {
-                                        crAutorizedExtensionsLst.Add(HandShakeHelper.EncryptStringToB64(handShake, extension.ToLower()));
+                                        crAuthorizedExtensionsLst.Add(HandShakeHelper.EncryptStringToB64(handShake, extension.ToLower()));
                                     }
                                 }
-                                if (crAutorizedExtensionsLst.Count > 0)
+                                if (crAuthorizedExtensionsLst.Count > 0)
                                 {
-                                    crAuthorizedExtensions = crAutorizedExtensionsLst.ToArray();
+                                    crAuthorizedExtensions = crAuthorizedExtensionsLst.ToArray();
                                 }
                             }
 
@@ -1530,11 +1525,11 @@ namespace ZenvaTor.Helpers
 
                             var crDestination = HandShakeHelper.EncryptStringToB64(handShake, recipient.Email);
 
-                            JalvaVex.TFAMode crTFA = JalvaVex.TFAMode.None;
+                            JalvaVex.TFAMode tfaMode = JalvaVex.TFAMode.None;
                             String crTFAContact = null;
                             // A phone number turns on the SMS second factor for the envelope.
                             if (!String.IsNullOrEmpty(recipient.Phone)) {
-                                crTFA = JalvaVex.TFAMode.SMS;
+                                tfaMode = JalvaVex.TFAMode.SMS;
                                 crTFAContact = HandShakeHelper.EncryptStringToB64(handShake, recipient.Phone);
                             }
                            
@@ -1555,7 +1550,7 @@ namespace ZenvaTor.Helpers
                                 NotifyWhenRead = args.NotifyWhenRead,
                                 AutorizedExtension = crAuthorizedExtensions,
                                 CryptedTFAContact = crTFAContact,
-                                TFA = crTFA
+                                TFA = tfaMode
                             });
 
                             if (env.Status == 200)

@@ -41,7 +41,7 @@ namespace ZenvaTor.Helpers
                 return answer;
 
 
-            using (_0217SoapClient rd = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
+            using (_0217SoapClient endPoint = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
             {
                 // All three Guids must be set. If any is Guid.Empty, the method makes no service
                 // call, and the endpoint client is still opened and disposed.
@@ -53,7 +53,7 @@ namespace ZenvaTor.Helpers
 
                     // The result of the token request is not checked. A failed grant still passes
                     // its GranttAccessKey to the next call.
-                    GranttKeyAnswer granttKey = rd.GetRequestToken(new GetRequestTokenArgs
+                    GranttKeyAnswer granttKey = endPoint.GetRequestToken(new GetRequestTokenArgs
                     {
                         Serial = args.Serial,
                         DeviceID = !string.IsNullOrEmpty(LicenceHelper.DeviceID) ? HandShakeHelper.EncryptStringToB64(handShakeKey, LicenceHelper.DeviceID) : null,
@@ -62,7 +62,7 @@ namespace ZenvaTor.Helpers
                         User = crUser
                     });
 
-                    SESARRestoreAnswer messenging = rd.SESARRestore(new SESARRestoreArgs
+                    SESARRestoreAnswer messenging = endPoint.SESARRestore(new SESARRestoreArgs
                     {
                         AccessKey = granttKey.GranttAccessKey,
                         Serial = args.Serial,
@@ -97,13 +97,13 @@ namespace ZenvaTor.Helpers
                 return answer;
 
 
-            using (_0217SoapClient rd = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
+            using (_0217SoapClient endPoint = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
             {
                 if (args.ApiUser != Guid.Empty && args.ApiPassword != Guid.Empty && args.Serial != Guid.Empty)
                 {
                     string crUser = HandShakeHelper.EncryptBinaryToB64(handShakeKey, args.ApiUser.ToByteArray());
 
-                    GranttKeyAnswer granttKey = rd.GetRequestToken(new GetRequestTokenArgs
+                    GranttKeyAnswer granttKey = endPoint.GetRequestToken(new GetRequestTokenArgs
                     {
                         Serial = args.Serial,
                         DeviceID = !string.IsNullOrEmpty(LicenceHelper.DeviceID) ? HandShakeHelper.EncryptStringToB64(handShakeKey, LicenceHelper.DeviceID) : null,
@@ -116,7 +116,7 @@ namespace ZenvaTor.Helpers
                     // the private key, so the private key never leaves the client.
                     string hashKey = CryptoHelper.GetSHA512HashOfString(CryptoHelper.GetPublicKeyFromPrivateKey(args.XmlPrivateCOMKey));
 
-                    GetSESARRestoreAnswer messenging = rd.GetSESARRestore(new GetSESARRestoreArgs
+                    GetSESARRestoreAnswer messenging = endPoint.GetSESARRestore(new GetSESARRestoreArgs
                     {
                         AccessKey = granttKey.GranttAccessKey,
                         Serial = args.Serial,
@@ -179,13 +179,13 @@ namespace ZenvaTor.Helpers
                 return answer;
 
 
-            using (_0217SoapClient rd = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
+            using (_0217SoapClient endPoint = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
             {
                 if (args.ApiUser != Guid.Empty && args.ApiPassword != Guid.Empty && args.Serial != Guid.Empty)
                 {
                     string crUser = HandShakeHelper.EncryptBinaryToB64(handShakeKey, args.ApiUser.ToByteArray());
 
-                    GranttKeyAnswer granttKey = rd.GetRequestToken(new GetRequestTokenArgs
+                    GranttKeyAnswer granttKey = endPoint.GetRequestToken(new GetRequestTokenArgs
                     {
                         Serial = args.Serial,
                         DeviceID = !string.IsNullOrEmpty(LicenceHelper.DeviceID) ? HandShakeHelper.EncryptStringToB64(handShakeKey, LicenceHelper.DeviceID) : null,
@@ -202,7 +202,7 @@ namespace ZenvaTor.Helpers
                     string cryptedStatus = HandShakeHelper.EncryptStringToB64(handShakeKey, 3.ToString());
                     string cryptedRequestRestoreID = HandShakeHelper.EncryptStringToB64(handShakeKey, args.RestoreRequestID.ToString());
 
-                    ChangeSESARRestoreRequestStatusAnswer restored = rd.ChangeSESARRestoreRequestStatus(new ChangeSESARRestoreRequestStatusArgs
+                    ChangeSESARRestoreRequestStatusAnswer restored = endPoint.ChangeSESARRestoreRequestStatus(new ChangeSESARRestoreRequestStatusArgs
                     {
                         AccessKey = granttKey.GranttAccessKey,
                         Serial = args.Serial,
@@ -237,13 +237,13 @@ namespace ZenvaTor.Helpers
                 return answer;
 
 
-            using (_0217SoapClient rd = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
+            using (_0217SoapClient endPoint = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
             {
                 if (args.ApiUser != Guid.Empty && args.ApiPassword != Guid.Empty && args.Serial != Guid.Empty)
                 {
                     string crUser = HandShakeHelper.EncryptBinaryToB64(handShakeKey, args.ApiUser.ToByteArray());
 
-                    GranttKeyAnswer granttKey = rd.GetRequestToken(new GetRequestTokenArgs
+                    GranttKeyAnswer granttKey = endPoint.GetRequestToken(new GetRequestTokenArgs
                     {
                         Serial = args.Serial,
                         DeviceID = !string.IsNullOrEmpty(LicenceHelper.DeviceID) ? HandShakeHelper.EncryptStringToB64(handShakeKey, LicenceHelper.DeviceID) : null,
@@ -254,7 +254,7 @@ namespace ZenvaTor.Helpers
 
                     string hashKey = CryptoHelper.GetSHA512HashOfString(CryptoHelper.GetPublicKeyFromPrivateKey(args.XmlPrivateCOMKey));
 
-                    GetSESARResendSignatureAnswer resendSignature = rd.GetSESARResendSignature(new GetSESARResendSignatureArgs
+                    GetSESARResendSignatureAnswer resendSignature = endPoint.GetSESARResendSignature(new GetSESARResendSignatureArgs
                     {
                         AccessKey = granttKey.GranttAccessKey,
                         Serial = args.Serial,
@@ -265,15 +265,15 @@ namespace ZenvaTor.Helpers
 
                     if (resendSignature.Status == 200)
                     {
-                        List<CryptedResendSignManifestContainer> deserializedRestoreList = SerializationHelper.DeserializeFromJson<List<CryptedResendSignManifestContainer>>(HandShakeHelper.DecryptStringFromBase64(handShakeKey, resendSignature.CryptedResendSignManifestList));
+                        List<CryptedResendSignManifestContainer> deserializedResendSignatureList = SerializationHelper.DeserializeFromJson<List<CryptedResendSignManifestContainer>>(HandShakeHelper.DecryptStringFromBase64(handShakeKey, resendSignature.CryptedResendSignManifestList));
 
                         // The list stays null unless the status is 200, so callers must check
                         // Status before they read ResendSignatureManifestRequests.
                         answer.ResendSignatureManifestRequests = new List<ResendSignatureManifestRequest>();
 
-                        if (deserializedRestoreList.Count > 0)
+                        if (deserializedResendSignatureList.Count > 0)
                         {
-                            foreach (CryptedResendSignManifestContainer resendSignaturePoolItem in deserializedRestoreList)
+                            foreach (CryptedResendSignManifestContainer resendSignaturePoolItem in deserializedResendSignatureList)
                             {
                                 // Each manifest is wrapped with its own AES key, and that key is
                                 // encrypted with RSA under the COM key pair, the same as restore
@@ -307,13 +307,13 @@ namespace ZenvaTor.Helpers
                 return answer;
 
 
-            using (_0217SoapClient rd = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
+            using (_0217SoapClient endPoint = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
             {
                 if (args.ApiUser != Guid.Empty && args.ApiPassword != Guid.Empty && args.Serial != Guid.Empty)
                 {
                     string crUser = HandShakeHelper.EncryptBinaryToB64(handShakeKey, args.ApiUser.ToByteArray());
 
-                    GranttKeyAnswer granttKey = rd.GetRequestToken(new GetRequestTokenArgs
+                    GranttKeyAnswer granttKey = endPoint.GetRequestToken(new GetRequestTokenArgs
                     {
                         Serial = args.Serial,
                         DeviceID = !string.IsNullOrEmpty(LicenceHelper.DeviceID) ? HandShakeHelper.EncryptStringToB64(handShakeKey, LicenceHelper.DeviceID) : null,
@@ -324,7 +324,7 @@ namespace ZenvaTor.Helpers
 
                     string hashKey = CryptoHelper.GetSHA512HashOfString(CryptoHelper.GetPublicKeyFromPrivateKey(args.XmlPrivateCOMKey));
 
-                    SetResendSignatureAsExecutedAnswer resendSignature = rd.SetResendSignatureAsExecuted(new SetResendSignatureAsExecutedArgs
+                    SetResendSignatureAsExecutedAnswer resendSignature = endPoint.SetResendSignatureAsExecuted(new SetResendSignatureAsExecutedArgs
                     {
                         AccessKey = granttKey.GranttAccessKey,
                         Serial = args.Serial,
@@ -351,7 +351,7 @@ namespace ZenvaTor.Helpers
             CompleteNewSESARConfigRequestConfirmedAnswer answer = new CompleteNewSESARConfigRequestConfirmedAnswer();
             StatusHelper.SetStatus(HttpStatusCode.BadRequest, answer);
 
-            using (_0217SoapClient rd = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
+            using (_0217SoapClient endPoint = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
             {
                 CompleteNewSESARConfigConfirmedArgs config = new CompleteNewSESARConfigConfirmedArgs
                 {
@@ -360,7 +360,7 @@ namespace ZenvaTor.Helpers
                     PubKey = SerializationHelper.SerializeToJson(args.PubComKey)
                 };
 
-                CompleteNewSESARConfigConfirmedAnswer sesar = rd.CompleteNewSESARConfigConfirmed(config);
+                CompleteNewSESARConfigConfirmedAnswer sesar = endPoint.CompleteNewSESARConfigConfirmed(config);
 
                 // The server status replaces the BadRequest default. The AES keys and the
                 // configuration data are copied whatever that status is.
@@ -388,13 +388,13 @@ namespace ZenvaTor.Helpers
                 return answer;
 
 
-            using (_0217SoapClient rd = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
+            using (_0217SoapClient endPoint = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
             {
                 if (args.ApiUser != Guid.Empty && args.ApiPassword != Guid.Empty && args.Serial != Guid.Empty)
                 {
                     string crUser = HandShakeHelper.EncryptBinaryToB64(handShakeKey, args.ApiUser.ToByteArray());
 
-                    GranttKeyAnswer granttKey = rd.GetRequestToken(new GetRequestTokenArgs
+                    GranttKeyAnswer granttKey = endPoint.GetRequestToken(new GetRequestTokenArgs
                     {
                         Serial = args.Serial,
                         DeviceID = !string.IsNullOrEmpty(LicenceHelper.DeviceID) ? HandShakeHelper.EncryptStringToB64(handShakeKey, LicenceHelper.DeviceID) : null,
@@ -403,7 +403,7 @@ namespace ZenvaTor.Helpers
                         User = crUser
                     });
 
-                    GetBusinessMessengingKeysAnswer messengingKeys = rd.GetBusinessMessengingKeys(
+                    GetBusinessMessengingKeysAnswer messengingKeys = endPoint.GetBusinessMessengingKeys(
                         new GetBusinessMessengingKeysArgs
                         {
                             AccessKey = granttKey.GranttAccessKey,
@@ -440,7 +440,7 @@ namespace ZenvaTor.Helpers
         {
             try
             {
-                using (_0217SoapClient rd = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
+                using (_0217SoapClient endPoint = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
                 {
                     // Fresh 32-byte key and 16-byte IV on each call, the sizes for AES-256 in CBC
                     // mode. Only the RSA-wrapped copy below leaves the client.
@@ -484,7 +484,7 @@ namespace ZenvaTor.Helpers
 
                     #endregion
 
-                    CreateMessengingAnswer answer = rd.ConfirmMessenging(new ConfirmMessengingArgs
+                    CreateMessengingAnswer answer = endPoint.ConfirmMessenging(new ConfirmMessengingArgs
                     {
                         Messenging = new SEMessenging
                         {
@@ -523,13 +523,13 @@ namespace ZenvaTor.Helpers
                 return answer;
 
 
-            using (_0217SoapClient rd = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
+            using (_0217SoapClient endPoint = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
             {
                 if (args.ApiUser != Guid.Empty && args.ApiPassword != Guid.Empty && args.Serial != Guid.Empty)
                 {
                     string crUser = HandShakeHelper.EncryptBinaryToB64(handShakeKey, args.ApiUser.ToByteArray());
 
-                    GranttKeyAnswer granttKey = rd.GetRequestToken(new GetRequestTokenArgs
+                    GranttKeyAnswer granttKey = endPoint.GetRequestToken(new GetRequestTokenArgs
                     {
                         Serial = args.Serial,
                         DeviceID = !string.IsNullOrEmpty(LicenceHelper.DeviceID) ? HandShakeHelper.EncryptStringToB64(handShakeKey, LicenceHelper.DeviceID) : null,
@@ -540,7 +540,7 @@ namespace ZenvaTor.Helpers
 
                     string crseMessenging = HandShakeHelper.EncryptStringToB64(handShakeKey, SerializationHelper.SerializeToJson(args.Messenging));
 
-                    answer = rd.CreateMessenging(
+                    answer = endPoint.CreateMessenging(
                         new JalvaVex.CreateMessengingArgs
                         {
                             AccessKey = granttKey.GranttAccessKey,
@@ -568,8 +568,6 @@ namespace ZenvaTor.Helpers
             answer.Status = 500;
             answer.Data = "Call failed";
 
-            List<SEMessenging> seMessengings = null;
-
             HandShake handShakeKey = HandShakeHelper.GenerateHandShakeKey<_0217SoapClient>(args);
 
             if (handShakeKey == null || handShakeKey.Key == null)
@@ -586,13 +584,13 @@ namespace ZenvaTor.Helpers
                 return answer;
             }
 
-            using (_0217SoapClient rd = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
+            using (_0217SoapClient endPoint = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
             {
                 if (args.ApiUser != Guid.Empty && args.ApiPassword != Guid.Empty && args.Serial != Guid.Empty)
                 {
                     string crUser = HandShakeHelper.EncryptBinaryToB64(handShakeKey, args.ApiUser.ToByteArray());
 
-                    GranttKeyAnswer granttKey = rd.GetRequestToken(new GetRequestTokenArgs
+                    GranttKeyAnswer granttKey = endPoint.GetRequestToken(new GetRequestTokenArgs
                     {
                         Serial = args.Serial,
                         DeviceID = !string.IsNullOrEmpty(LicenceHelper.DeviceID) ? HandShakeHelper.EncryptStringToB64(handShakeKey, LicenceHelper.DeviceID) : null,
@@ -603,7 +601,7 @@ namespace ZenvaTor.Helpers
 
                     string crHash = HandShakeHelper.EncryptStringToB64(handShakeKey, args.HashKey);
 
-                    GetMessengingAnswer messenging = rd.GetMessenging(
+                    GetMessengingAnswer messenging = endPoint.GetMessenging(
                         new JalvaVex.GetMessengingArgs
                         {
                             AccessKey = granttKey.GranttAccessKey,
@@ -617,8 +615,7 @@ namespace ZenvaTor.Helpers
                     // while the server status and data are still copied.
                     if (messenging != null && messenging.Status == 200)
                     {
-                        seMessengings = SerializationHelper.DeserializeFromJson<List<SEMessenging>>(HandShakeHelper.DecryptStringFromBase64(handShakeKey, messenging.CryptedMessages));
-                        answer.Messengings = seMessengings;
+                        answer.Messengings = SerializationHelper.DeserializeFromJson<List<SEMessenging>>(HandShakeHelper.DecryptStringFromBase64(handShakeKey, messenging.CryptedMessages));
                     }
 
                     if (messenging != null)
@@ -653,13 +650,13 @@ namespace ZenvaTor.Helpers
                 return answer;
             }
 
-            using (_0217SoapClient rd = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
+            using (_0217SoapClient endPoint = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
             {
                 if (args.ApiUser != Guid.Empty && args.ApiPassword != Guid.Empty && args.Serial != Guid.Empty)
                 {
                     string crUser = HandShakeHelper.EncryptBinaryToB64(handShakeKey, args.ApiUser.ToByteArray());
 
-                    GranttKeyAnswer granttKey = rd.GetRequestToken(new GetRequestTokenArgs
+                    GranttKeyAnswer granttKey = endPoint.GetRequestToken(new GetRequestTokenArgs
                     {
                         Serial = args.Serial,
                         DeviceID = !string.IsNullOrEmpty(LicenceHelper.DeviceID) ? HandShakeHelper.EncryptStringToB64(handShakeKey, LicenceHelper.DeviceID) : null,
@@ -669,7 +666,7 @@ namespace ZenvaTor.Helpers
                     });
 
 
-                    InitializeSesarAnswer sesarInitialization = rd.InitializeSesar(
+                    InitializeSesarAnswer sesarInitialization = endPoint.InitializeSesar(
                         new InitializeSesarArgs
                         {
                             AccessKey = granttKey.GranttAccessKey,
@@ -723,13 +720,13 @@ namespace ZenvaTor.Helpers
                 return answer;
             }
        
-            using (_0217SoapClient rd = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
+            using (_0217SoapClient endPoint = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
             {
                 if (args.ApiUser != Guid.Empty && args.ApiPassword != Guid.Empty && args.Serial != Guid.Empty)
                 {
                     string crUser = HandShakeHelper.EncryptBinaryToB64(handShakeKey, args.ApiUser.ToByteArray());
 
-                    GranttKeyAnswer granttKey = rd.GetRequestToken(new GetRequestTokenArgs
+                    GranttKeyAnswer granttKey = endPoint.GetRequestToken(new GetRequestTokenArgs
                     {
                         Serial = args.Serial,
                         DeviceID = !string.IsNullOrEmpty(LicenceHelper.DeviceID) ? HandShakeHelper.EncryptStringToB64(handShakeKey, LicenceHelper.DeviceID) : null,
@@ -743,7 +740,7 @@ namespace ZenvaTor.Helpers
                     // the user and password.
                     string crRecordID = HandShakeHelper.EncryptBinaryToB64(handShakeKey, bags.Parameters.NotificationRecordID.ToByteArray());
 
-                    SesarNotificationAnswer exNotification = rd.SesarNotification( 
+                    SesarNotificationAnswer exNotification = endPoint.SesarNotification( 
                         new SesarNotificationArgs
                         {
                             AccessKey = granttKey.GranttAccessKey,
@@ -790,13 +787,13 @@ namespace ZenvaTor.Helpers
                     return answer;
                 }
 
-                using (_0217SoapClient rd = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
+                using (_0217SoapClient endPoint = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
                 {
                     if (args.ApiUser != Guid.Empty && args.ApiPassword != Guid.Empty && args.Serial != Guid.Empty)
                     {
                         string crUser = HandShakeHelper.EncryptBinaryToB64(handShakeKey, args.ApiUser.ToByteArray());
 
-                        GranttKeyAnswer granttKey = rd.GetRequestToken(new GetRequestTokenArgs
+                        GranttKeyAnswer granttKey = endPoint.GetRequestToken(new GetRequestTokenArgs
                         {
                             Serial = args.Serial,
                             DeviceID = !string.IsNullOrEmpty(LicenceHelper.DeviceID) ? HandShakeHelper.EncryptStringToB64(handShakeKey, LicenceHelper.DeviceID) : null,
@@ -823,7 +820,7 @@ namespace ZenvaTor.Helpers
                             if (!string.IsNullOrEmpty(crSESARMonitoring))
                                 crSESARMonitoring = HandShakeHelper.EncryptStringToB64(handShakeKey, crSESARMonitoring);
                         }
-                        GetSESARVersionAnswer sesar = rd.GetSESARVersion(
+                        GetSESARVersionAnswer sesar = endPoint.GetSESARVersion(
                             new GetSESARArgs
                             {
                                 AccessKey = granttKey.GranttAccessKey,
