@@ -27,7 +27,7 @@ namespace ZenvaTor.Helpers
             var yourToken = Convert.ToBase64String(Encoding.UTF8.GetBytes(yourKeys));
             // Falls back to the French page when the culture is neither fr-ca nor en-ca.
             var platformPath = "clavardage-securite.aspx";
-            switch (args.CultureID.ToString().ToLower())
+            switch (args.CultureID.ToLower())
             {
                 case "fr-ca":
                     platformPath = "clavardage-securite.aspx";

@@ -31,17 +31,16 @@ namespace ZenvaTor.Helpers
 
         public static void ProtectAndSaveToFile(string data, string filePath, byte[] entropy = null)
         {
-            var jsonString = data;
             // Deserializing first means malformed JSON throws before anything is cached or
             // written, so the file is left untouched.
-            var types = SerializationHelper.DeserializeFromJson<T>(jsonString);
+            var types = SerializationHelper.DeserializeFromJson<T>(data);
             AddToCacheDictionary(filePath, types);
-            var encryttedKeys = ProtectedData.Protect(UTF8Encoding.UTF8.GetBytes(data),
+            var encryptedKeys = ProtectedData.Protect(UTF8Encoding.UTF8.GetBytes(data),
               entropy, DataProtectionScope.LocalMachine);
 
             // The file holds only DPAPI ciphertext scoped to this machine, so copying it to
             // another machine makes it unreadable there.
-            File.WriteAllBytes(filePath, encryttedKeys);
+            File.WriteAllBytes(filePath, encryptedKeys);
         }
         
         private static string UnProtect(string filePath, bool useCache, byte[] entropy)
@@ -65,9 +64,9 @@ namespace ZenvaTor.Helpers
             }
             else
             {
-                var unencrypttedKeys = ProtectedData.Unprotect(File.ReadAllBytes(filePath),
+                var unencryptedKeys = ProtectedData.Unprotect(File.ReadAllBytes(filePath),
                 entropy, DataProtectionScope.LocalMachine);
-                response = UTF8Encoding.UTF8.GetString(unencrypttedKeys);
+                response = UTF8Encoding.UTF8.GetString(unencryptedKeys);
             }
 
             var types = SerializationHelper.DeserializeFromJson<T>(response);
@@ -78,7 +77,7 @@ namespace ZenvaTor.Helpers
         }
         public static T GetUnprotectedAsType(string filePath, bool useCache = true, byte[] entropy = null)
         {
-            var notUsed = UnProtect(filePath, useCache, entropy);
+            UnProtect(filePath, useCache, entropy);
             // Reading from the cache relies on UnProtect having added the entry; a missing file
             // adds nothing, so this throws KeyNotFoundException.
             return _keys[filePath];

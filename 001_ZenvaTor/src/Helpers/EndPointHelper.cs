@@ -75,7 +75,7 @@ namespace ZenvaTor.Helpers
                         Int64 val = 0;
                         // A value that fails to parse leaves val at 0, so the 50 MB default stays;
                         // the setting can only raise the limit.
-                        Int64.TryParse(ConfigurationManager.AppSettings["maxJsonLength"].ToString(), out val);
+                        Int64.TryParse(ConfigurationManager.AppSettings["maxJsonLength"], out val);
                         if (val > maxMsgSize)
                         {
                             maxMsgSize = val;
@@ -112,8 +112,7 @@ namespace ZenvaTor.Helpers
                     }
                 }
                 // T must have a (Binding, EndpointAddress) constructor.
-                var epService = (T)Activator.CreateInstance(typeof(T), defaultBinding, new EndpointAddress(contract.EndPointUri));
-                return epService;
+                return (T)Activator.CreateInstance(typeof(T), defaultBinding, new EndpointAddress(contract.EndPointUri));
             }
             // Reached when neither a configuration name nor a URI is set.
             throw new Exception("Invalid endpoint configuration");

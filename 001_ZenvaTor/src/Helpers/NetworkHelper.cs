@@ -26,8 +26,8 @@ namespace ZenvaTor.Helpers
             {
                 try
                 {
-                    PingReply all = p.Send(pingURL, 1000);
-                    return all.Status == IPStatus.Success;
+                    PingReply reply = p.Send(pingURL, 1000);
+                    return reply.Status == IPStatus.Success;
                 }
                 catch (Exception)
                 {

@@ -33,10 +33,8 @@ namespace ZenvaTor.Helpers
 
             if (m != null)
             {
-                string tag = m.Value;
-
                 if (Guid.TryParse(m.Groups[1].Value, out tagReference))
-                    hash = ((string)CryptoHelper.GetMD5HashOfString(regex.Replace(email, "")));
+                    hash = CryptoHelper.GetMD5HashOfString(regex.Replace(email, ""));
 
             }
 
@@ -62,7 +60,7 @@ namespace ZenvaTor.Helpers
                 if (args.ApiUser != Guid.Empty && args.ApiPassword != Guid.Empty && args.Serial != Guid.Empty)
                 {
                     string user = Helpers.HandShakeHelper.EncryptBinaryToB64(hs, args.ApiUser.ToByteArray());
-                    var gtkA = client.GetRequestToken(new GetRequestTokenArgs
+                    var grantKeyAnswer = client.GetRequestToken(new GetRequestTokenArgs
                     {
                         Serial = args.Serial,
                         DeviceID = !string.IsNullOrEmpty(LicenceHelper.DeviceID) ? HandShakeHelper.EncryptStringToB64(hs, LicenceHelper.DeviceID) : null,
@@ -72,11 +70,11 @@ namespace ZenvaTor.Helpers
                     });
 
                     string hash = Helpers.HandShakeHelper.EncryptStringToB64(hs,
-                        Helpers.CryptoHelper.GetMD5HashOfString((string)args.FinalHTMLBody));
+                        Helpers.CryptoHelper.GetMD5HashOfString(args.FinalHTMLBody));
 
                     var antiPhishRequest = client.CreateAntiPhishingRequest(new CreateAntiPhishingRequestArgs()
                     {
-                        AccessKey = gtkA.GranttAccessKey,
+                        AccessKey = grantKeyAnswer.GranttAccessKey,
                         CryptedHandShakeID = hs.CryptedHandShakeID,
                         MD5Content = hash,
                         Serial = args.Serial,
@@ -101,16 +99,16 @@ namespace ZenvaTor.Helpers
             bool res = false;
 
             Guid id;
-            string content = ExtractEmailContentHash(args.FinalHTMLBody, out id);
-            if (content != null && id != Guid.Empty)
+            string contentHash = ExtractEmailContentHash(args.FinalHTMLBody, out id);
+            if (contentHash != null && id != Guid.Empty)
             {
                 //Create new hand shake and endpoint
                 Models.Transport.HandShake hs = Helpers.HandShakeHelper.GenerateHandShakeKey<_0217SoapClient>(args);
 
                 using (var client = EndPointHelper.GetEndPoint<_0217SoapClient>(args))
                 {
-                    string encryptedFROM = Helpers.HandShakeHelper.EncryptStringToB64(hs, Helpers.CryptoHelper.GetMD5HashOfString((string)args.From));
-                    string encryptedHTMLCONTENT = Helpers.HandShakeHelper.EncryptStringToB64(hs, content);
+                    string encryptedFROM = Helpers.HandShakeHelper.EncryptStringToB64(hs, Helpers.CryptoHelper.GetMD5HashOfString(args.From));
+                    string encryptedHTMLCONTENT = Helpers.HandShakeHelper.EncryptStringToB64(hs, contentHash);
                     string encryptedSEAPID = Helpers.HandShakeHelper.EncryptBinaryToB64(hs, id.ToByteArray());
                     res = client.IsRequestAntiPhishingIsValid(new IsRequestAntiPhishingIsValidArgs()
                     {

@@ -125,9 +125,9 @@ namespace ZenvaTor.Models.Answer
             this.Status = wsAnswer.Status;
             this.Data = wsAnswer.Data;
             // Same rule as Part2: an unparsable DeleteRef becomes Guid.Empty.
-            Guid b = System.Guid.Empty;
-            System.Guid.TryParse(wsAnswer.DeleteRef, out b);
-            this.DeleteRef = b;
+            Guid deleteRef = System.Guid.Empty;
+            System.Guid.TryParse(wsAnswer.DeleteRef, out deleteRef);
+            this.DeleteRef = deleteRef;
             this.AttachmentsOnlyBody = transformMail.AttachmentsOnlyBody;
         }
         #endregion
