@@ -4,17 +4,17 @@ namespace System.Diagnostics.CodeAnalysis
 	/// AllowMultiple lets the same member carry this marker more than once.
 	/// </summary>
 	[global::System.AttributeUsage(global::System.AttributeTargets.Method | global::System.AttributeTargets.Property | global::System.AttributeTargets.Field | global::System.AttributeTargets.Parameter | global::System.AttributeTargets.ReturnValue, AllowMultiple = true)]
-	internal sealed class AnnotationMarkerAttribute : global::System.Attribute
+	internal sealed class NotNullAttribute : global::System.Attribute
 	{
 	}
 
 	[global::System.AttributeUsage(global::System.AttributeTargets.Parameter, AllowMultiple = false)]
-	internal sealed class ReturnValueFlagAttribute : global::System.Attribute
+	internal sealed class NotNullWhenAttribute : global::System.Attribute
 	{
 		/// <summary>
 		/// The flag is fixed at construction and exposed through a getter-only property.
 		/// </summary>
-		public ReturnValueFlagAttribute(bool returnValue)
+		public NotNullWhenAttribute(bool returnValue)
 		{
 			this.ReturnValue = returnValue;
 		}
@@ -26,7 +26,7 @@ namespace System.Diagnostics.CodeAnalysis
 	/// Inherited = false, so reflection on an overriding member does not report this marker.
 	/// </summary>
 	[global::System.AttributeUsage(global::System.AttributeTargets.Property | global::System.AttributeTargets.Field | global::System.AttributeTargets.Parameter, Inherited = false)]
-	internal sealed class PropertyFieldMarkerAttribute : global::System.Attribute
+	internal sealed class AllowNullAttribute : global::System.Attribute
 	{
 	}
 
@@ -34,9 +34,9 @@ namespace System.Diagnostics.CodeAnalysis
 	/// Unlike the other markers, this class is not sealed and can be subclassed.
 	/// </summary>
 	[global::System.AttributeUsage(global::System.AttributeTargets.Parameter, Inherited = false)]
-	internal class ParameterValueFlagAttribute : global::System.Attribute
+	internal class DoesNotReturnIfAttribute : global::System.Attribute
 	{
-		public ParameterValueFlagAttribute(bool parameterValue)
+		public DoesNotReturnIfAttribute(bool parameterValue)
 		{
 			this.ParameterValue = parameterValue;
 		}
